@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GALRANIA.Common
+{
+
+	#region internal class Png.........................................
+
+	internal class Png
+	{
+
+		#region internal static Cursor CreateCursor.......................
+
+		internal static Cursor CreateCursor(Bitmap image)
+		{
+			IntPtr ptr = image.GetHicon();
+			IconInfo tmp;
+			tmp = new IconInfo();
+			GetIconInfo(ptr, ref tmp);
+			tmp.fIcon = false;
+			tmp.xHotspot = image.Width * 3 / 8;
+			tmp.yHotspot = image.Height * 3 / 8;
+			Cursor cursor = new Cursor(CreateIconIndirect(ref tmp));
+			if (IntPtr.Zero != tmp.hbmMask)
+			{
+				DeleteObject(tmp.hbmMask);
+			}
+			if (IntPtr.Zero != tmp.hbmColor)
+			{
+				DeleteObject(tmp.hbmColor);
+			}
+			return cursor;
+		}
+
+		#endregion
+
+		#region user32 calls..........................................
+
+		[DllImport("user32.dll")]
+		public static extern bool GetIconInfo(IntPtr hIcon, ref IconInfo pIconInfo);
+
+		[DllImport("user32.dll")]
+		public static extern IntPtr CreateIconIndirect(ref IconInfo icon);
+
+		[DllImport("gdi32.dll")]
+		public static extern bool DeleteObject(IntPtr hObject);
+
+		#endregion
+
+	} // internal class Png
+
+	#endregion
+}
