@@ -9,7 +9,6 @@ namespace CB_ReportGenerator.Print
     using System.Runtime.Serialization;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.Windows.Forms;
-    using CB;
     using GALRANIA.Common;
     using Kofax.Eclipse.Base;
     using Lists;
