@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using GALRANIA.Common;
-using GALRANIA.Common.PrintText;
+using static GALRANIA.Common.PrintText;
 
 namespace CB_ReportGenerator.Lists
 {

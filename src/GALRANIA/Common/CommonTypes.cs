@@ -19,7 +19,8 @@ namespace GALRANIA.Common
     FullPage,
     TopHalf,
     BottomHalf,
-    Automatic
+    Automatic,
+    Crop
   }
 
   internal enum Zoom

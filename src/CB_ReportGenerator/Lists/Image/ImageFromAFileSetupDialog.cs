@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using CB_ReportGenerator.Lists;
 using GALRANIA.Common;
-using GALRANIA.Common.PrintText;
+using static GALRANIA.Common.PrintText;
 
 namespace CB_ReportGenerator.Lists.Image
 {

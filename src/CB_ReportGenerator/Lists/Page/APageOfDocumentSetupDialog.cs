@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GALRANIA.Common;
-using GALRANIA.Common.PrintText;
+using static GALRANIA.Common.PrintText;
 using CB_ReportGenerator.Lists;
 using DevExpress.XtraEditors;
 
