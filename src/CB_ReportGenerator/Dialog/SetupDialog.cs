@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using GALRANIA.Common;
 using System.Collections;
+using CB_ReportGenerator_3._3.Dialogs;
 
 namespace CB_ReportGenerator.Dialog
 {

@@ -9,7 +9,10 @@ namespace CB_ReportGenerator.Lists
         {
             Standard,
             Header,
-            Column
+            Column,
+            // Older names of Standard, still used by the bar code items.
+            Normal = Standard,
+            Workflow = Standard
         }
 
         /// <summary>

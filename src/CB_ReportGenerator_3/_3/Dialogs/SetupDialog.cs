@@ -472,7 +472,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnSAddPageOfDocument_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Page.APageOfDocumentSetupDialog(new CB_ReportGenerator.Lists.Page.APageOfDocumentSettings(), lstSEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Page.APageOfDocumentSetupDialog(new CB_ReportGenerator.Lists.Page.APageOfDocumentSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstSEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstSEditor.InsertNode(dlg.Settings);
@@ -481,7 +481,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnSAddCode128_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.BarCode.Code128SetupDialog(new CB_ReportGenerator.Lists.BarCode.Code128Settings(), lstSEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.BarCode.Code128SetupDialog(new CB_ReportGenerator.Lists.BarCode.Code128Settings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstSEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstSEditor.InsertNode(dlg.Settings);
@@ -490,7 +490,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnSAddQrCode_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.BarCode.QrCodeSetupDialog(new CB_ReportGenerator.Lists.BarCode.QrCodeSettings(), lstSEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.BarCode.QrCodeSetupDialog(new CB_ReportGenerator.Lists.BarCode.QrCodeSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstSEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstSEditor.InsertNode(dlg.Settings);
@@ -499,7 +499,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnSAddImageFromFile_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Image.ImageFromAFileSetupDialog(new CB_ReportGenerator.Lists.Image.ImageFromAFileSettings(), lstSEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Image.ImageFromAFileSetupDialog(new CB_ReportGenerator.Lists.Image.ImageFromAFileSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstSEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstSEditor.InsertNode(dlg.Settings);
@@ -508,7 +508,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnSAddText_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Text.TextSetupDialog(new CB_ReportGenerator.Lists.Text.TextSettings(), lstSEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Text.TextSetupDialog(new CB_ReportGenerator.Lists.Text.TextSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstSEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstSEditor.InsertNode(dlg.Settings);
@@ -517,7 +517,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnHAddCode128_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.BarCode.Code128SetupDialog(new CB_ReportGenerator.Lists.BarCode.Code128Settings(), lstHEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.BarCode.Code128SetupDialog(new CB_ReportGenerator.Lists.BarCode.Code128Settings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstHEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstHEditor.InsertNode(dlg.Settings);
@@ -526,7 +526,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnHAddQrCode_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.BarCode.QrCodeSetupDialog(new CB_ReportGenerator.Lists.BarCode.QrCodeSettings(), lstHEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.BarCode.QrCodeSetupDialog(new CB_ReportGenerator.Lists.BarCode.QrCodeSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstHEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstHEditor.InsertNode(dlg.Settings);
@@ -535,7 +535,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnHAddImageFromFile_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Image.ImageFromAFileSetupDialog(new CB_ReportGenerator.Lists.Image.ImageFromAFileSettings(), lstHEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Image.ImageFromAFileSetupDialog(new CB_ReportGenerator.Lists.Image.ImageFromAFileSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstHEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstHEditor.InsertNode(dlg.Settings);
@@ -544,7 +544,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnHAddText_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Text.TextSetupDialog(new CB_ReportGenerator.Lists.Text.TextSettings(), lstHEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Text.TextSetupDialog(new CB_ReportGenerator.Lists.Text.TextSettings(), (CB_ReportGenerator.Lists.ListsSetupParameters)lstHEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstHEditor.InsertNode(dlg.Settings);
@@ -555,7 +555,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
         {
             // Column items start at the current line height converted to centimetres, so new items
             // follow the line height rule in txtLineHeight_EditValueChanged.
-            var dlg = new CB_ReportGenerator.Lists.Page.APageOfDocumentSetupDialog(new CB_ReportGenerator.Lists.Page.APageOfDocumentSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), lstCEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Page.APageOfDocumentSetupDialog(new CB_ReportGenerator.Lists.Page.APageOfDocumentSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), (CB_ReportGenerator.Lists.ListsSetupParameters)lstCEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstCEditor.InsertNode(dlg.Settings);
@@ -564,7 +564,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnCAddCode128_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.BarCode.Code128SetupDialog(new CB_ReportGenerator.Lists.BarCode.Code128Settings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), lstCEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.BarCode.Code128SetupDialog(new CB_ReportGenerator.Lists.BarCode.Code128Settings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), (CB_ReportGenerator.Lists.ListsSetupParameters)lstCEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstCEditor.InsertNode(dlg.Settings);
@@ -573,7 +573,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnCAddQrCode_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.BarCode.QrCodeSetupDialog(new CB_ReportGenerator.Lists.BarCode.QrCodeSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), lstCEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.BarCode.QrCodeSetupDialog(new CB_ReportGenerator.Lists.BarCode.QrCodeSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), (CB_ReportGenerator.Lists.ListsSetupParameters)lstCEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstCEditor.InsertNode(dlg.Settings);
@@ -582,7 +582,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnCAddImageFromFile_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Image.ImageFromAFileSetupDialog(new CB_ReportGenerator.Lists.Image.ImageFromAFileSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), lstCEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Image.ImageFromAFileSetupDialog(new CB_ReportGenerator.Lists.Image.ImageFromAFileSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), (CB_ReportGenerator.Lists.ListsSetupParameters)lstCEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstCEditor.InsertNode(dlg.Settings);
@@ -591,7 +591,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnCAddText_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var dlg = new CB_ReportGenerator.Lists.Text.TextSetupDialog(new CB_ReportGenerator.Lists.Text.TextSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), lstCEditor.Parameters);
+            var dlg = new CB_ReportGenerator.Lists.Text.TextSetupDialog(new CB_ReportGenerator.Lists.Text.TextSettings(GALRANIA.Common.Utilities.LocalToCm(txtLineHeight.Value)), (CB_ReportGenerator.Lists.ListsSetupParameters)lstCEditor.Parameters);
             if (DialogResult.OK == dlg.ShowDialog())
             {
                 lstCEditor.InsertNode(dlg.Settings);
