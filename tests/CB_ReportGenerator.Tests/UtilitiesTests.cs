@@ -6,6 +6,11 @@ using Xunit;
 
 namespace CB_ReportGenerator.Tests
 {
+    // The region is read by every thread, so these run alone.
+    [CollectionDefinition("Region", DisableParallelization = true)]
+    public class RegionCollection { }
+
+    [Collection("Region")]
     public class UtilitiesTests
     {
         private static void InRegion(string culture, System.Action test)
