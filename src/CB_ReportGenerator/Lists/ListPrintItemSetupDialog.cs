@@ -560,10 +560,9 @@ namespace CB_ReportGenerator.Lists
 			});
 			lstAlignment.Size = new Size(180, 31);
 			lstAlignment.TabIndex = 26;
-			// ListPrintItemSetupDialog
+			// ListPrintItemSetupDialog: the subclass sets the auto-scaling in its InitializeComponent,
+			// so that its own controls are scaled with these.
 			AcceptButton = btnOK;
-			AutoScaleDimensions = new SizeF(6F, 13F);
-			AutoScaleMode = AutoScaleMode.Font;
 			CancelButton = btnCancel;
 			ClientSize = new Size(684, 234);
 			Controls.Add(lblTopUnit);

@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace CB_ReportGenerator.Lists.BarCode
 {
 	/// <summary>
@@ -15,8 +18,7 @@ namespace CB_ReportGenerator.Lists.BarCode
 
 		public QrCodeSetupDialog(QrCodeSettings item, ListsSetupParameters parameters) : base(parameters)
 		{
-			Name = "QrCodeSetupDialog";
-			Text = "QR Code - Setup";
+			InitializeComponent();
 			Display(item.PrintItem, item.Alignment, item.Text);
 		}
 
@@ -28,6 +30,18 @@ namespace CB_ReportGenerator.Lists.BarCode
 				Alignment = Alignment,
 				Text = EvaluatedText
 			};
+		}
+
+		private void InitializeComponent()
+		{
+			SuspendLayout();
+			// QrCodeSetupDialog
+			AutoScaleDimensions = new SizeF(6F, 13F);
+			AutoScaleMode = AutoScaleMode.Font;
+			Name = "QrCodeSetupDialog";
+			Text = "QR Code - Setup";
+			ResumeLayout(false);
+			PerformLayout();
 		}
 	}
 }

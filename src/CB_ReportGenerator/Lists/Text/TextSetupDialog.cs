@@ -92,8 +92,7 @@ namespace CB_ReportGenerator.Lists.Text
 		private void chkOutline_CheckedChanged(object sender, EventArgs e) => btnOutlineColor.Enabled = chkOutline.Checked;
 
 		/// <summary>
-		/// Adds the font and outline rows under the shared ones; the form grows by their height
-		/// and its bottom-anchored buttons move down with it.
+		/// Adds the font and outline in the free column right of the offsets.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -106,47 +105,48 @@ namespace CB_ReportGenerator.Lists.Text
 			((ISupportInitialize)chkOutline.Properties).BeginInit();
 			SuspendLayout();
 			// lblFont
-			lblFont.Location = new Point(16, 200);
+			lblFont.Location = new Point(450, 62);
 			lblFont.Name = "lblFont";
 			lblFont.Size = new Size(26, 13);
 			lblFont.TabIndex = 27;
 			lblFont.Text = "Font:";
 			// txtFont
 			txtFont.AutoSizeMode = LabelAutoSizeMode.None;
-			txtFont.Location = new Point(100, 200);
+			txtFont.Location = new Point(450, 88);
 			txtFont.Name = "txtFont";
-			txtFont.Size = new Size(256, 13);
+			txtFont.Size = new Size(222, 13);
 			txtFont.TabIndex = 28;
 			// btnFont
-			btnFont.Location = new Point(362, 195);
+			btnFont.Location = new Point(516, 57);
 			btnFont.Name = "btnFont";
 			btnFont.Size = new Size(75, 23);
 			btnFont.TabIndex = 29;
 			btnFont.Text = "&Font...";
 			btnFont.Click += btnFont_Click;
 			// btnFontColor
-			btnFontColor.Location = new Point(443, 195);
+			btnFontColor.Location = new Point(597, 57);
 			btnFontColor.Name = "btnFontColor";
 			btnFontColor.Size = new Size(75, 23);
 			btnFontColor.TabIndex = 30;
 			btnFontColor.Text = "&Colour...";
 			btnFontColor.Click += btnFontColor_Click;
 			// chkOutline
-			chkOutline.Location = new Point(98, 223);
+			chkOutline.Location = new Point(448, 111);
 			chkOutline.Name = "chkOutline";
 			chkOutline.Properties.Caption = "&Outline";
 			chkOutline.Size = new Size(75, 19);
 			chkOutline.TabIndex = 31;
 			chkOutline.CheckedChanged += chkOutline_CheckedChanged;
 			// btnOutlineColor
-			btnOutlineColor.Location = new Point(443, 221);
+			btnOutlineColor.Location = new Point(597, 109);
 			btnOutlineColor.Name = "btnOutlineColor";
 			btnOutlineColor.Size = new Size(75, 23);
 			btnOutlineColor.TabIndex = 32;
 			btnOutlineColor.Text = "Colou&r...";
 			btnOutlineColor.Click += btnOutlineColor_Click;
 			// TextSetupDialog
-			ClientSize = new Size(684, 286);
+			AutoScaleDimensions = new SizeF(6F, 13F);
+			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add(lblFont);
 			Controls.Add(txtFont);
 			Controls.Add(btnFont);
