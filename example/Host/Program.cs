@@ -73,7 +73,7 @@ namespace Host
         /// The release cycle for one batch. A document that fails ends the batch with errors; the
         /// error is then reported by Main.
         /// </summary>
-        static void Release(IReleaseScript2 connector, IList<IExporter> exporters, Job job, IDictionary<string, string> releaseData, IApplication licenseData)
+        internal static void Release(IReleaseScript2 connector, IList<IExporter> exporters, Job job, IDictionary<string, string> releaseData, IApplication licenseData)
         {
             ReleaseResult releaseResult = ReleaseResult.HasErrors;
             object releaseHandle = connector.StartRelease(exporters, job.IndexFields, releaseData, licenseData);
