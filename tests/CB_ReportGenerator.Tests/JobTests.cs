@@ -30,14 +30,24 @@ namespace CB_ReportGenerator.Tests
     // settings made as example/settings are; asserted on the PDFs the printer stand-in writes, the
     // files the export stand-in copies and the messages.
     [Collection("Jobs")]
-    public class JobTests
+    public class JobTests : IDisposable
     {
         private static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+        private static readonly string Batches = Path.Combine(Path.GetTempPath(), "JobTests");
+
+        /// <summary>The batch folders and exported pages go; the PDFs stay in the printer's folder.</summary>
+        public void Dispose()
+        {
+            if (Directory.Exists(Batches))
+            {
+                Directory.Delete(Batches, true);
+            }
+        }
 
         /// <summary>A batch folder of documents with these page counts, blank A4 pages at 50 dpi.</summary>
         private static string Batch(params int[] pageCounts)
         {
-            string batch = Path.Combine(Path.GetTempPath(), "JobTests", Guid.NewGuid().ToString("N").Substring(0, 8));
+            string batch = Path.Combine(Batches, Guid.NewGuid().ToString("N").Substring(0, 8));
             for (int d = 1; d <= pageCounts.Length; d++)
             {
                 string folder = Directory.CreateDirectory(Path.Combine(batch, "Doc" + d.ToString("000"))).FullName;
