@@ -139,7 +139,7 @@ namespace DevExpress.Utils
     /// <summary>Shows a hint beside the mouse pointer on the active form, through a WinForms ToolTip.</summary>
     public class ToolTipController : Component
     {
-        readonly ToolTip m_ToolTip = new ToolTip();
+        readonly ToolTip m_ToolTip = new ToolTip { ShowAlways = true };
         IWin32Window m_Window;
 
         public ToolTipController()
@@ -157,14 +157,19 @@ namespace DevExpress.Utils
         public void ShowHint(ToolTipControllerShowEventArgs args)
         {
             HideHint();
+            // The active form, else the last one shown.
             Form form = Form.ActiveForm;
+            for (int i = Application.OpenForms.Count; null == form && 0 < i--;)
+            {
+                form = Application.OpenForms[i].Visible ? Application.OpenForms[i] : null;
+            }
             if (null == form || null == args.SuperTip)
             {
                 return;
             }
             // RightBottom: below and to the right of the pointer, clear of the cursor image.
             Point location = form.PointToClient(Cursor.Position);
-            location.Offset(Cursor.Current == null ? 16 : Cursor.Current.Size.Width / 2, Cursor.Current == null ? 16 : Cursor.Current.Size.Height / 2);
+            location.Offset(SystemInformation.CursorSize.Width / 2, SystemInformation.CursorSize.Height / 2);
             m_Window = form;
             m_ToolTip.Show(args.SuperTip.Text, form, location, AutoPopDelay);
         }

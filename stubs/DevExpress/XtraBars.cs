@@ -357,16 +357,24 @@ namespace DevExpress.XtraBars
             }
         }
 
-        /// <summary>Fills a bar: links aligned to the right after a spring that pushes them there.</summary>
+        /// <summary>
+        /// Fills a bar. The first link aligned to the right starts the bar's right-hand part: it and
+        /// the links after it follow a spring that pushes them to the right end.
+        /// </summary>
         internal void CreateBarViews(ToolStripItemCollection target)
         {
-            List<ToolStripItem> left = new List<ToolStripItem>(), right = new List<ToolStripItem>();
+            List<ToolStripItem> views = new List<ToolStripItem>();
+            bool right = false;
             foreach (BarItemLink link in m_Links)
             {
-                List<ToolStripItem> side = BarItemLinkAlignment.Right == link.Item.Alignment ? right : left;
-                if (link.BeginGroup && 0 < side.Count)
+                if (!right && BarItemLinkAlignment.Right == link.Item.Alignment)
                 {
-                    side.Add(new ToolStripSeparator());
+                    right = true;
+                    views.Add(new ToolStripStatusLabel { Spring = true });
+                }
+                else if (link.BeginGroup && 0 < views.Count)
+                {
+                    views.Add(new ToolStripSeparator());
                 }
                 ToolStripItem view = link.Item.AddView(link.Item.CreateBarView(link));
                 if (0 < link.Width)
@@ -374,14 +382,9 @@ namespace DevExpress.XtraBars
                     view.AutoSize = false;
                     view.Width = link.Width;
                 }
-                side.Add(view);
+                views.Add(view);
             }
-            if (0 < right.Count)
-            {
-                left.Add(new ToolStripStatusLabel { Spring = true });
-                left.AddRange(right);
-            }
-            target.AddRange(left.ToArray());
+            target.AddRange(views.ToArray());
         }
     }
 
@@ -646,6 +649,10 @@ namespace DevExpress.XtraBars
             if (e.Cancel)
             {
                 return;
+            }
+            if (null != Manager && null != Manager.Form)
+            {
+                Font = Manager.Form.Font;
             }
             BarItem.ReleaseViews(Items);
             ItemLinks.CreateViews(Items);

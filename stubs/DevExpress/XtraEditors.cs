@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors
             int left = margin, height = 0;
             if (null != args.Icon)
             {
-                PictureBox icon = new PictureBox { Image = args.Icon.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(margin, margin) };
+                PictureBox icon = new PictureBox { Image = new Icon(args.Icon, SystemInformation.IconSize).ToBitmap(), SizeMode = PictureBoxSizeMode.Zoom, Size = SystemInformation.IconSize, Location = new Point(margin, margin) };
                 Controls.Add(icon);
                 left += icon.Width + margin;
                 height = icon.Height;
