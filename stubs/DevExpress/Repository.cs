@@ -14,25 +14,22 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles { Default, NoBorder }
 
-    public enum ButtonPredefines { Default, Combo }
+    public enum ButtonPredefines { Combo }
 
     public enum TextEditStyles { Standard, DisableTextEditor }
 
-    public enum EditValueChangedFiringMode { Default, Buffered }
+    public enum EditValueChangedFiringMode { Buffered }
 
     /// <summary>A button of an editor; spin and combo editors draw theirs with the WinForms control.</summary>
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Default)
+        public EditorButton()
         {
         }
 
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        internal ButtonPredefines Kind { get; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -50,11 +47,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public RadioGroupItem(object value, string description)
         {
-            Value = value;
             Description = description;
         }
-
-        internal object Value { get; }
 
         internal string Description { get; }
     }

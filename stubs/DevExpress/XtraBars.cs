@@ -92,6 +92,7 @@ namespace DevExpress.XtraBars
         internal ToolStripItem AddView(ToolStripItem view)
         {
             view.Tag = this;
+            view.AutoToolTip = false;
             view.Click += (sender, e) => OnClick();
             m_Views.Add(view);
             UpdateView(view);

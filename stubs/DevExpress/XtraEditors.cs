@@ -54,7 +54,6 @@ namespace DevExpress.XtraEditors
     {
         public XtraMessageBoxArgs(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButtonIndex)
         {
-            LookAndFeel = lookAndFeel;
             Owner = owner;
             Text = text;
             Caption = caption;
@@ -63,7 +62,6 @@ namespace DevExpress.XtraEditors
             DefaultButtonIndex = defaultButtonIndex;
         }
 
-        internal UserLookAndFeel LookAndFeel { get; }
         internal IWin32Window Owner { get; }
         internal string Text { get; }
         internal string Caption { get; }

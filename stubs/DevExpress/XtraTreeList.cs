@@ -14,21 +14,12 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public enum DrawFocusRectStyle { Default, None }
+    public enum DrawFocusRectStyle { None }
 
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        internal FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node)
-        {
-            OldNode = oldNode;
-            Node = node;
-        }
-
-        internal TreeListNode OldNode { get; }
-
-        internal TreeListNode Node { get; }
     }
 
     public class TreeListOptionsBehavior
@@ -304,9 +295,8 @@ namespace DevExpress.XtraTreeList
             SelectRow(node);
             if (node != m_FocusedNode)
             {
-                TreeListNode oldNode = m_FocusedNode;
                 m_FocusedNode = node;
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(oldNode, node));
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs());
             }
         }
 
