@@ -54,7 +54,6 @@ namespace DevExpress.XtraEditors
     {
         public XtraMessageBoxArgs(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, DialogResult[] buttons, Icon icon, int defaultButtonIndex)
         {
-            LookAndFeel = lookAndFeel;
             Owner = owner;
             Text = text;
             Caption = caption;
@@ -63,7 +62,6 @@ namespace DevExpress.XtraEditors
             DefaultButtonIndex = defaultButtonIndex;
         }
 
-        internal UserLookAndFeel LookAndFeel { get; }
         internal IWin32Window Owner { get; }
         internal string Text { get; }
         internal string Caption { get; }
@@ -88,7 +86,7 @@ namespace DevExpress.XtraEditors
             int left = margin, height = 0;
             if (null != args.Icon)
             {
-                PictureBox icon = new PictureBox { Image = args.Icon.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(margin, margin) };
+                PictureBox icon = new PictureBox { Image = new Icon(args.Icon, SystemInformation.IconSize).ToBitmap(), SizeMode = PictureBoxSizeMode.Zoom, Size = SystemInformation.IconSize, Location = new Point(margin, margin) };
                 Controls.Add(icon);
                 left += icon.Width + margin;
                 height = icon.Height;
