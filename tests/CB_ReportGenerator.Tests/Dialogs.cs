@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CB_ReportGenerator_3._3.Dialogs;
+using DevExpress.XtraBars;
+using GALRANIA.Common;
+using Host;
+using Kofax.Eclipse.Base;
+using Xunit;
+
+namespace CB_ReportGenerator.Tests
+{
+    // Windows open one at a time, on one thread.
+    [CollectionDefinition("Dialogs", DisableParallelization = true)]
+    public class DialogsCollection { }
+
+    /// <summary>
+    /// What the dialog tests share: the example batch through the host's own objects
+    /// (example/Host/HostObjects.cs), the connector's Setup as the host calls it, and modal windows
+    /// answered from a timer on the window's own message loop.
+    /// </summary>
+    static class Dialogs
+    {
+        internal static readonly string BatchFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../example/batch/Invoices"));
+
+        /// <summary>A private field of a window or control, by its designer name.</summary>
+        internal static T Get<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); null != type; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (null != field)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>Clicks an enabled button, as the mouse does (PerformClick passes over a button that takes no focus).</summary>
+        internal static void Press(object owner, string name)
+        {
+            Button button = Get<Button>(owner, name);
+            Assert.True(button.Enabled, name + " disabled");
+            On(button, "Click", EventArgs.Empty);
+        }
+
+        /// <summary>Raises an event of a control as the control itself does (OnClick, OnMouseDoubleClick, ...).</summary>
+        internal static void On(Control control, string name, EventArgs e)
+        {
+            control.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Calls a private handler, as its control or menu item does.</summary>
+        internal static void Raise(object owner, string handler, EventArgs e = null)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
+        }
+
+        /// <summary>The commands of a menu link, those of its sub-menus included.</summary>
+        internal static IEnumerable<BarButtonItem> Items(BarItemLink link)
+        {
+            BarSubItem sub = link.Item as BarSubItem;
+            return null == sub ? new[] { (BarButtonItem)link.Item } : sub.ItemLinks.Cast<BarItemLink>().SelectMany(Items);
+        }
+
+        /// <summary>
+        /// Runs open, which shows a modal window of type T, and hands that window to answer once it
+        /// shows; answer closes it. Whatever window is still open after 30 seconds is closed and the
+        /// test fails. An exception in answer closes the window and is thrown here.
+        /// </summary>
+        internal static void Modal<T>(Action open, Action<T> answer) where T : Form
+        {
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            bool answered = false;
+            Exception error = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    List<Form> opened = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList();
+                    if (DateTime.Now > deadline)
+                    {
+                        error = error ?? new TimeoutException(typeof(T).Name + " left open");
+                        opened.ForEach(f => f.Close());
+                    }
+                    else if (!answered && 0 < opened.Count)
+                    {
+                        answered = true;
+                        try
+                        {
+                            answer(Assert.IsAssignableFrom<T>(opened[0]));
+                        }
+                        catch (Exception ex)
+                        {
+                            error = ex;
+                            opened[0].Close();
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            if (null != error)
+            {
+                throw new Exception(error.Message, error);
+            }
+            Assert.True(answered, typeof(T).Name + " did not open");
+        }
+
+        internal static Job Job()
+        {
+            return new Job(BatchFolder);
+        }
+
+        internal static LicenseData License(string serialNumber = "")
+        {
+            return new LicenseData { SerialNumber = serialNumber };
+        }
+
+        /// <summary>A connector with the settings read from the stream (empty: the defaults), as the host loads it.</summary>
+        internal static ExportConnector Connector(byte[] settings = null)
+        {
+            ExportConnector connector = new ExportConnector();
+            connector.DeserializeSettings(new MemoryStream(settings ?? new byte[0]));
+            return connector;
+        }
+
+        /// <summary>The host's setup: the dialog, answered by answer; then the settings it keeps.</summary>
+        internal static ReportSettings Setup(ExportConnector connector, Action<SetupDialog> answer, string serialNumber = "")
+        {
+            Job job = Job();
+            IDictionary<string, string> releaseData = new Dictionary<string, string> { { "CurrentBatchName", job.Batch.Name } };
+            Modal(() => connector.Setup(new List<IExporter>(), job, releaseData, License(serialNumber)), answer);
+            return Saved(connector);
+        }
+
+        /// <summary>The settings the host would store.</summary>
+        internal static ReportSettings Saved(ExportConnector connector)
+        {
+            MemoryStream stream = new MemoryStream();
+            connector.SerializeSettings(stream);
+            stream.Position = 0;
+            return (ReportSettings)new ReportSettings().Deserialize(new Deserializer(stream));
+        }
+    }
+}
