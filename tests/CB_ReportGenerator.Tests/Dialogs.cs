@@ -57,7 +57,7 @@ namespace CB_ReportGenerator.Tests
         /// <summary>Calls a private handler, as its control or menu item does.</summary>
         internal static void Raise(object owner, string handler, EventArgs e = null)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, e });
         }
 
         /// <summary>The commands of a menu link, those of its sub-menus included.</summary>
@@ -93,7 +93,8 @@ namespace CB_ReportGenerator.Tests
                         answered = true;
                         try
                         {
-                            answer(Assert.IsAssignableFrom<T>(opened[0]));
+                            Assert.True(opened[0] is T, opened[0].Text + ": " + opened[0].GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(opened[0]));
+                            answer((T)opened[0]);
                         }
                         catch (Exception ex)
                         {

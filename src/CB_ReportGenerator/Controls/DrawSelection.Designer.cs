@@ -981,7 +981,7 @@ namespace CB_ReportGenerator.Controls {
             toolTipItem7.Text = "Show the page in scan resolution.";
             superToolTip7.Items.Add(toolTipItem7);
             this.barRadScale100.SuperTip = superToolTip7;
-            this.barRadScale100.Tag = "3";
+            this.barRadScale100.Tag = "4";
             this.barRadScale100.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barRadScale100_ItemClick);
             // 
             // barSliderZoom
