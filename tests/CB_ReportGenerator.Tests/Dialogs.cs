@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CB_ReportGenerator.Lists;
+using CB_ReportGenerator.Lists.Image;
 using CB_ReportGenerator_3._3.Dialogs;
 using DevExpress.XtraBars;
 using GALRANIA.Common;
@@ -25,6 +29,54 @@ namespace CB_ReportGenerator.Tests
     static class Dialogs
     {
         internal static readonly string BatchFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../example/batch/Invoices"));
+
+        /// <summary>Where the PDF printer (cups-pdf) puts each job.</summary>
+        internal static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        /// <summary>
+        /// A print-out to tell apart from any other: an item whose image is a black square, 8 cm wide
+        /// and high, 1 cm from the top left of the page.
+        /// </summary>
+        internal static ImageFromAFileSettings BlackSquare()
+        {
+            string black = Path.Combine(Path.GetTempPath(), "black-square.png");
+            using (Bitmap square = new Bitmap(8, 8))
+            {
+                using (Graphics graphics = Graphics.FromImage(square))
+                {
+                    graphics.Clear(Color.Black);
+                }
+                square.Save(black, ImageFormat.Png);
+            }
+            ImageFromAFileSettings item = new ImageFromAFileSettings { ImageFileName = black };
+            item.PrintItem = new ListPrintItem(8, 8) { LeftCm = 1, TopCm = 1 };
+            return item;
+        }
+
+        /// <summary>The first PDF printed since before whose first page shows the black square; null after 60 seconds.</summary>
+        internal static string WaitForBlackSquare(string[] before)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(60); DateTime.Now < end; System.Threading.Thread.Sleep(500))
+            {
+                foreach (string pdf in Directory.GetFiles(PdfFolder, "*.pdf").Except(before))
+                {
+                    // At 1 pixel a centimetre (2.54 dpi): pixels 2 to 8 lie inside the square, 12 outside it.
+                    string png = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(pdf));
+                    System.Diagnostics.Process.Start("pdftoppm", "-r 2.54 -png -singlefile \"" + pdf + "\" \"" + png + "\"").WaitForExit();
+                    if (File.Exists(png + ".png"))
+                    {
+                        using (Bitmap page = new Bitmap(png + ".png"))
+                        {
+                            if (page.GetPixel(2, 2).GetBrightness() < 0.2f && page.GetPixel(8, 8).GetBrightness() < 0.2f && page.GetPixel(12, 12).GetBrightness() > 0.8f)
+                            {
+                                return pdf;
+                            }
+                        }
+                    }
+                }
+            }
+            return null;
+        }
 
         /// <summary>A private field of a window or control, by its designer name.</summary>
         internal static T Get<T>(object owner, string name)
@@ -52,6 +104,12 @@ namespace CB_ReportGenerator.Tests
         internal static void On(Control control, string name, EventArgs e)
         {
             control.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>The text of a message box (Mono's message box form paints it).</summary>
+        internal static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box);
         }
 
         /// <summary>Calls a private handler, as its control or menu item does.</summary>
@@ -93,7 +151,7 @@ namespace CB_ReportGenerator.Tests
                         answered = true;
                         try
                         {
-                            Assert.True(opened[0] is T, opened[0].Text + ": " + opened[0].GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(opened[0]));
+                            Assert.True(opened[0] is T, opened[0].Text + ": " + MessageText(opened[0]));
                             answer((T)opened[0]);
                         }
                         catch (Exception ex)

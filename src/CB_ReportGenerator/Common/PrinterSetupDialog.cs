@@ -54,6 +54,7 @@ namespace CB_ReportGenerator.Common
           System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
           bf.Binder = new PrinterSettingsBinder();
+          bf.SurrogateSelector = PrinterSettingsSurrogate.Selector;
           using (System.IO.MemoryStream mem = new System.IO.MemoryStream(settingsData))
           {
             PrinterSettings settings = (PrinterSettings)bf.Deserialize(mem);
@@ -106,6 +107,7 @@ namespace CB_ReportGenerator.Common
       {
         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf =
           new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+        bf.SurrogateSelector = PrinterSettingsSurrogate.Selector;
         using (System.IO.MemoryStream mem = new System.IO.MemoryStream())
         {
           bf.Serialize(mem, m_Settings);
@@ -126,6 +128,59 @@ namespace CB_ReportGenerator.Common
         return DialogResult.OK;
       }
       return DialogResult.Cancel;
+    }
+  }
+
+  /// <summary>
+  /// Writes printer settings as the values a print dialog sets and reads them back into new
+  /// settings for that printer. Mono's PrinterSettings holds its printer's paper, source and
+  /// resolution lists and its printing service, which cannot be serialized.
+  /// </summary>
+  internal sealed class PrinterSettingsSurrogate : System.Runtime.Serialization.ISerializationSurrogate
+  {
+    internal static System.Runtime.Serialization.ISurrogateSelector Selector
+    {
+      get
+      {
+        System.Runtime.Serialization.SurrogateSelector selector = new System.Runtime.Serialization.SurrogateSelector();
+        selector.AddSurrogate(typeof(PrinterSettings), new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All), new PrinterSettingsSurrogate());
+        return selector;
+      }
+    }
+
+    public void GetObjectData(object obj, System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+    {
+      PrinterSettings settings = (PrinterSettings)obj;
+      info.AddValue("PrinterName", settings.PrinterName);
+      info.AddValue("Copies", settings.Copies);
+      info.AddValue("Collate", settings.Collate);
+      info.AddValue("PrintRange", settings.PrintRange);
+      info.AddValue("FromPage", settings.FromPage);
+      info.AddValue("ToPage", settings.ToPage);
+      info.AddValue("PrintToFile", settings.PrintToFile);
+      info.AddValue("PrintFileName", settings.PrintFileName);
+      info.AddValue("Landscape", settings.DefaultPageSettings.Landscape);
+      info.AddValue("Color", settings.DefaultPageSettings.Color);
+      info.AddValue("PaperSize", settings.DefaultPageSettings.PaperSize);
+      info.AddValue("Margins", settings.DefaultPageSettings.Margins);
+    }
+
+    public object SetObjectData(object obj, System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context, System.Runtime.Serialization.ISurrogateSelector selector)
+    {
+      PrinterSettings settings = new PrinterSettings();
+      settings.PrinterName = info.GetString("PrinterName");
+      settings.Copies = info.GetInt16("Copies");
+      settings.Collate = info.GetBoolean("Collate");
+      settings.PrintRange = (PrintRange)info.GetValue("PrintRange", typeof(PrintRange));
+      settings.FromPage = info.GetInt32("FromPage");
+      settings.ToPage = info.GetInt32("ToPage");
+      settings.PrintToFile = info.GetBoolean("PrintToFile");
+      settings.PrintFileName = info.GetString("PrintFileName");
+      settings.DefaultPageSettings.Landscape = info.GetBoolean("Landscape");
+      settings.DefaultPageSettings.Color = info.GetBoolean("Color");
+      settings.DefaultPageSettings.PaperSize = (PaperSize)info.GetValue("PaperSize", typeof(PaperSize));
+      settings.DefaultPageSettings.Margins = (Margins)info.GetValue("Margins", typeof(Margins));
+      return settings;
     }
   }
 }

@@ -122,7 +122,7 @@ namespace CB_ReportGenerator.Print
         internal static PrinterSettings PrinterSettings(byte[] settingsData)
         {
             // http://www.codeproject.com/Articles/20508/Printer-Settings-Selector
-            BinaryFormatter bf = new BinaryFormatter {Binder = new PrinterSettingsBinder()};
+            BinaryFormatter bf = new BinaryFormatter {Binder = new PrinterSettingsBinder(), SurrogateSelector = CB_ReportGenerator.Common.PrinterSettingsSurrogate.Selector};
             // A null byte array makes the MemoryStream constructor throw; PrintDocument catches
             // that and falls back to the printer name.
             using (MemoryStream ms = new MemoryStream(settingsData))
