@@ -171,30 +171,26 @@ namespace CB_ReportGenerator.Tests
             Assert.True(answered, typeof(T).Name + " did not open");
         }
 
-        internal static Job Job()
-        {
-            return new Job(BatchFolder);
-        }
-
-        internal static LicenseData License(string serialNumber = "")
-        {
-            return new LicenseData { SerialNumber = serialNumber };
-        }
-
-        /// <summary>A connector with the settings read from the stream (empty: the defaults), as the host loads it.</summary>
-        internal static ExportConnector Connector(byte[] settings = null)
+        /// <summary>A connector as the host loads it, from a settings file: the defaults, as change leaves them.</summary>
+        internal static ExportConnector Connector(Action<ReportSettings> change = null)
         {
             ExportConnector connector = new ExportConnector();
-            connector.DeserializeSettings(new MemoryStream(settings ?? new byte[0]));
+            connector.DeserializeSettings(new MemoryStream());
+            ReportSettings settings = Saved(connector);
+            change?.Invoke(settings);
+            MemoryStream file = new MemoryStream();
+            settings.Serialize(ExportConnector.StringId, file);
+            file.Position = 0;
+            connector.DeserializeSettings(file);
             return connector;
         }
 
         /// <summary>The host's setup: the dialog, answered by answer; then the settings it keeps.</summary>
         internal static ReportSettings Setup(ExportConnector connector, Action<SetupDialog> answer, string serialNumber = "")
         {
-            Job job = Job();
+            Job job = new Job(BatchFolder);
             IDictionary<string, string> releaseData = new Dictionary<string, string> { { "CurrentBatchName", job.Batch.Name } };
-            Modal(() => connector.Setup(new List<IExporter>(), job, releaseData, License(serialNumber)), answer);
+            Modal(() => connector.Setup(new List<IExporter>(), job, releaseData, new LicenseData { SerialNumber = serialNumber }), answer);
             return Saved(connector);
         }
 

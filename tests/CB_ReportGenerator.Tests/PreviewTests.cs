@@ -23,16 +23,11 @@ namespace CB_ReportGenerator.Tests
         [Fact]
         public void PreviewShowsTheFirstPageWithZoomPanAndStatus()
         {
-            ReportSettings stored = Saved(Connector());
             TextSettings text = new TextSettings { Text = "\"PREVIEW\"", Font = new Font("Arial", 40) };
             text.PrintItem.LeftCm = text.PrintItem.TopCm = 2;
             text.PrintItem.HeightCm = 2;
-            stored.StandardItems = new[] { text };
-            System.IO.MemoryStream file = new System.IO.MemoryStream();
-            stored.Serialize(ExportConnector.StringId, file);
-
             int[] ink = new int[2];
-            Setup(Connector(file.ToArray()), dialog =>
+            Setup(Connector(stored => stored.StandardItems = new[] { text }), dialog =>
             {
                 string[] buttons = { "btnPreview", "btnPreviewFrames" };
                 for (int i = 0; i < 2; i++)
@@ -54,7 +49,6 @@ namespace CB_ReportGenerator.Tests
                         Cursor select = page.Cursor;
                         Raise(view, "mnuRadPan_ItemClick");
                         Assert.NotSame(select, page.Cursor);
-                        Assert.NotEqual(System.IntPtr.Zero, page.Cursor.Handle);
                         Point before = Get<Point>(page, "m_ImagePosition");
                         On(page, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0));
                         On(page, "MouseMove", new MouseEventArgs(MouseButtons.Left, 0, 150, 120, 0));

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -16,19 +15,17 @@ namespace CB_ReportGenerator.Tests
         [Fact]
         public void TheDialogShowsTheSettingsAndOkKeepsThem()
         {
-            ReportSettings stored = Saved(Connector());
-            stored.PrinterName = "PDF";
-            stored.Copies = 3;
-            stored.Landscape = true;
-            stored.ReportType = ReportSettings.ReportTypeList;
-            stored.DocumentName = "\"list-<BatchName>\"";
-            stored.LineCount = 4;
-            stored.Export = true;
-            stored.ExportResolution = 200;
-            MemoryStream file = new MemoryStream();
-            stored.Serialize(ExportConnector.StringId, file);
-
-            ReportSettings saved = Setup(Connector(file.ToArray()), dialog =>
+            ReportSettings saved = Setup(Connector(stored =>
+            {
+                stored.PrinterName = "PDF";
+                stored.Copies = 3;
+                stored.Landscape = true;
+                stored.ReportType = ReportSettings.ReportTypeList;
+                stored.DocumentName = "\"list-<BatchName>\"";
+                stored.LineCount = 4;
+                stored.Export = true;
+                stored.ExportResolution = 200;
+            }), dialog =>
             {
                 ComboBoxEdit printers = Get<ComboBoxEdit>(dialog, "lstPrinterName");
                 Assert.Equal(Utilities.DefaultPrinter, printers.Properties.Items[0]);

@@ -10,13 +10,8 @@ namespace CB_ReportGenerator.Tests
         [Fact]
         public void TestPrintPrintsTheTestBatchThroughTheConnector()
         {
-            ReportSettings stored = Saved(Connector());
-            stored.StandardItems = new[] { BlackSquare() };
-            MemoryStream file = new MemoryStream();
-            stored.Serialize(ExportConnector.StringId, file);
-
             string[] before = Directory.GetFiles(PdfFolder, "*.pdf");
-            Setup(Connector(file.ToArray()), dialog =>
+            Setup(Connector(stored => stored.StandardItems = new[] { BlackSquare() }), dialog =>
             {
                 Press(dialog, "btnPrint");
                 Press(dialog, "btnCancel");
