@@ -30,8 +30,8 @@ namespace CB_ReportGenerator.Tests
     {
         internal static readonly string BatchFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../example/batch/Invoices"));
 
-        /// <summary>Where the PDF printer (cups-pdf) puts each job.</summary>
-        internal static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        /// <summary>Where the PDF printer (cups-pdf) puts each job; made here, as cups-pdf makes it only with its first job.</summary>
+        internal static string PdfFolder => Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF")).FullName;
 
         /// <summary>
         /// A print-out to tell apart from any other: an item whose image is a black square, 8 cm wide
@@ -60,22 +60,29 @@ namespace CB_ReportGenerator.Tests
             {
                 foreach (string pdf in Directory.GetFiles(PdfFolder, "*.pdf").Except(before))
                 {
-                    // At 1 pixel a centimetre (2.54 dpi): pixels 2 to 8 lie inside the square, 12 outside it.
-                    string png = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(pdf));
-                    System.Diagnostics.Process.Start("pdftoppm", "-r 2.54 -png -singlefile \"" + pdf + "\" \"" + png + "\"").WaitForExit();
-                    if (File.Exists(png + ".png"))
+                    if (ShowsBlackSquare(pdf))
                     {
-                        using (Bitmap page = new Bitmap(png + ".png"))
-                        {
-                            if (page.GetPixel(2, 2).GetBrightness() < 0.2f && page.GetPixel(8, 8).GetBrightness() < 0.2f && page.GetPixel(12, 12).GetBrightness() > 0.8f)
-                            {
-                                return pdf;
-                            }
-                        }
+                        return pdf;
                     }
                 }
             }
             return null;
+        }
+
+        /// <summary>Whether the PDF's first page shows the black square where it was put.</summary>
+        internal static bool ShowsBlackSquare(string pdf)
+        {
+            // At 1 pixel a centimetre (2.54 dpi): pixels 2 to 8 lie inside the square, 12 outside it.
+            string png = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(pdf));
+            System.Diagnostics.Process.Start("pdftoppm", "-r 2.54 -png -singlefile \"" + pdf + "\" \"" + png + "\"").WaitForExit();
+            if (!File.Exists(png + ".png"))
+            {
+                return false;
+            }
+            using (Bitmap page = new Bitmap(png + ".png"))
+            {
+                return page.GetPixel(2, 2).GetBrightness() < 0.2f && page.GetPixel(8, 8).GetBrightness() < 0.2f && page.GetPixel(12, 12).GetBrightness() > 0.8f;
+            }
         }
 
         /// <summary>A private field of a window or control, by its designer name.</summary>

@@ -18,6 +18,7 @@ using Host;
 using Kofax.Eclipse.Base;
 using MakeSettings;
 using Xunit;
+using static CB_ReportGenerator.Tests.Dialogs;
 using static GALRANIA.Common.PrintText;
 
 namespace CB_ReportGenerator.Tests
@@ -32,7 +33,6 @@ namespace CB_ReportGenerator.Tests
     [Collection("Jobs")]
     public class JobTests : IDisposable
     {
-        private static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
         private static readonly string Batches = Path.Combine(Path.GetTempPath(), "JobTests");
 
         /// <summary>The batch folders and exported pages go; the PDFs stay in the printer's folder.</summary>
@@ -72,7 +72,6 @@ namespace CB_ReportGenerator.Tests
         /// </summary>
         private static Exception Release(ReportSettings settings, string batch, out string[] pdfs)
         {
-            Directory.CreateDirectory(PdfFolder);
             string[] before = Directory.GetFiles(PdfFolder);
             ExportConnector connector = new ExportConnector();
             MemoryStream stream = new MemoryStream();
@@ -115,9 +114,13 @@ namespace CB_ReportGenerator.Tests
         [Fact]
         public void StandardReportPrintsAJobADocument()
         {
-            string batch = Batch(2, 1);
-            Assert.Null(Release(ExampleSettings.Standard(FirstPage(batch)), batch, out string[] pdfs));
-            Assert.Equal(new[] { 1, 1 }, pdfs.Select(Pages));
+            // Each document's job, not only the first, shows its items where the settings put them.
+            string batch = Batch(2, 1, 1);
+            ReportSettings settings = ExampleSettings.Standard(FirstPage(batch));
+            settings.StandardItems = settings.StandardItems.Append(BlackSquare()).ToArray();
+            Assert.Null(Release(settings, batch, out string[] pdfs));
+            Assert.Equal(new[] { 1, 1, 1 }, pdfs.Select(Pages));
+            Assert.All(pdfs, pdf => Assert.True(ShowsBlackSquare(pdf), pdf));
         }
 
         [Fact]

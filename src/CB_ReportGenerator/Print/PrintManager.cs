@@ -66,6 +66,8 @@ namespace CB_ReportGenerator.Print
             // http://support.microsoft.com/kb/814355   FIX: StandardPrintController Raises an Exception if the Device Is Already in use
 
             // http://msdn.microsoft.com/en-us/library/system.drawing.printing.pagesettings(v=vs.95).aspx
+            // Listing the printers makes Mono load their default page settings afresh for this job.
+            System.Drawing.Printing.PrinterSettings.InstalledPrinters.GetEnumerator();
             PrintDocument document = new PrintDocument();
             // Stored settings are only applied when a non-default printer is chosen; the default
             // printer always uses fresh settings for that printer.
