@@ -53,9 +53,9 @@ namespace Host
         public int IndexFieldCount => IndexFields.Length;
         public IIndexField GetIndexField(int position) => IndexFields[position];
         public int DocumentCount => Documents.Count;
-        public int FirstDocumentNumber => 1;
-        public int LastDocumentNumber => Documents.Count;
-        public IDocument GetDocument(int docNumber) => Documents[docNumber - 1];
+        public int FirstDocumentNumber { get; set; } = 1;
+        public int LastDocumentNumber => FirstDocumentNumber + Documents.Count - 1;
+        public IDocument GetDocument(int docNumber) => Documents[docNumber - FirstDocumentNumber];
     }
 
     class Job : IJob

@@ -115,11 +115,11 @@ namespace CB_ReportGenerator
 		public int IndexFieldCount => m_Batch.IndexFieldCount;
 		public IIndexField GetIndexField(int position) => m_Batch.GetIndexField(position);
 		public int DocumentCount => m_Document.Count;
-		public int FirstDocumentNumber => m_Batch.FirstDocumentNumber;
+		public int FirstDocumentNumber => 1;
 		/// <summary>
-		/// Derived from the generated documents, e.g. first number 5 with 3 documents gives 7.
+		/// Derived from the generated documents, numbered from 1, e.g. 3 documents give 3.
 		/// </summary>
-		public int LastDocumentNumber => m_Batch.FirstDocumentNumber + DocumentCount - 1;
+		public int LastDocumentNumber => FirstDocumentNumber + DocumentCount - 1;
 		/// <summary>
 		/// Document numbers are 1-based, so number 1 maps to index 0.
 		/// </summary>

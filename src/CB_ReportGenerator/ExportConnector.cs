@@ -427,9 +427,12 @@ namespace CB_ReportGenerator
                 // The rendered batch must be closed before export so that all pages are complete
                 // when the wrapped connector reads them.
                 m_BatchExport.Close();
-                // All is ready, now export
-                ExportBatch(m_Exporters, m_Job, m_ReleaseData, m_LicenseData, 
-                    m_Settings.Connector, m_Settings.ConnectorSettings, m_BatchExport);
+                // All is ready, now export; a failed release, as its list print, is not exported
+                if (result == ReleaseResult.NoErrors)
+                {
+                    ExportBatch(m_Exporters, m_Job, m_ReleaseData, m_LicenseData, 
+                        m_Settings.Connector, m_Settings.ConnectorSettings, m_BatchExport);
+                }
             }
         }
         /// <summary>

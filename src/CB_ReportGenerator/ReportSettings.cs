@@ -240,7 +240,7 @@ namespace CB_ReportGenerator
         /// </summary>
         private CB_ReportGenerator.Lists.IListPrintItem[] DeserializeColumns(Deserializer reader)
         {
-            // Column types not handled below leave a null entry in the array.
+            // Column types not handled below leave a null entry, dropped before the array is returned.
             CB_ReportGenerator.Lists.IListPrintItem[] columnSettings = new CB_ReportGenerator.Lists.IListPrintItem[reader.ReadInt32()];
 
             for (int i = 0; i < columnSettings.Length; ++i)
@@ -302,7 +302,7 @@ namespace CB_ReportGenerator
                         break;
                 }
             }
-            return columnSettings;
+            return Array.FindAll(columnSettings, columnSetting => null != columnSetting);
         }
 
         private static CB_ReportGenerator.Lists.IListPrintItem[] DeserializeIListPrintItems(Deserializer reader)
@@ -369,8 +369,7 @@ namespace CB_ReportGenerator
         }
 
         /// <summary>
-        /// Null entries, which legacy columns can leave, are not allowed here; TypeId would throw
-        /// on them.
+        /// Null entries are not allowed here; TypeId would throw on them.
         /// </summary>
         void SerializeIListPrintItem(Serializer writer, CB_ReportGenerator.Lists.IListPrintItem[] itemsSettings)
         {
@@ -391,6 +390,7 @@ namespace CB_ReportGenerator
 
             CB_ReportGenerator_3._3.Dialogs.SetupDialog dlg = new CB_ReportGenerator_3._3.Dialogs.SetupDialog(this, connector, exporters, job, releaseData, licenseData);
             dlg.ShowDialog();
+            dlg.Dispose();
         }
     }
 }

@@ -68,9 +68,10 @@ namespace CB_ReportGenerator.Tests
 
         /// <summary>
         /// Releases the batch as example/Host does, with the settings as SerializeSettings writes
-        /// them; gives the PDFs printed meanwhile, in print order, and what went wrong.
+        /// them, its documents numbered from the first number; gives the PDFs printed meanwhile, in
+        /// print order, and what went wrong.
         /// </summary>
-        private static Exception Release(ReportSettings settings, string batch, out string[] pdfs)
+        private static Exception Release(ReportSettings settings, string batch, out string[] pdfs, int firstDocumentNumber = 1)
         {
             string[] before = Directory.GetFiles(PdfFolder);
             ExportConnector connector = new ExportConnector();
@@ -78,6 +79,7 @@ namespace CB_ReportGenerator.Tests
             settings.Serialize(ExportConnector.StringId, stream);
             connector.DeserializeSettings(new MemoryStream(stream.ToArray()));
             Job job = new Job(batch);
+            job.Batch.FirstDocumentNumber = firstDocumentNumber;
             IList<IExporter> exporters = new List<IExporter>();
             LicenseData licenseData = new LicenseData { SerialNumber = string.Empty };
             connector.CustomizeSettings(exporters, job, licenseData);
@@ -149,16 +151,28 @@ namespace CB_ReportGenerator.Tests
         [Fact]
         public void ExportHandsTheReportPagesToTheConnector()
         {
-            // Standard report: a page a document, not printed, at 150 dpi.
+            // Standard report: a page a document, not printed, at 150 dpi, from a batch whose
+            // documents are numbered from 5; the black square, in the middle row, is centred vertically.
             string batch = Batch(2, 1), folder = batch + "-export";
-            Assert.Null(Release(ExampleSettings.Export(FirstPage(batch), folder), batch, out string[] pdfs));
+            ReportSettings settings = ExampleSettings.Export(FirstPage(batch), folder);
+            ImageFromAFileSettings middle = BlackSquare();
+            middle.PrintItem.Location = TextLocation.MiddleLeft;
+            settings.StandardItems = settings.StandardItems.Append(middle).ToArray();
+            Assert.Null(Release(settings, batch, out string[] pdfs, 5));
             Assert.Empty(pdfs);
             string name = Path.GetFileName(batch);
             Assert.Equal(new[] { name + "_0001_001.tif", name + "_0002_001.tif" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f));
-            using (Image page = Image.FromFile(Path.Combine(folder, name + "_0001_001.tif")))
+            using (Bitmap page = new Bitmap(Path.Combine(folder, name + "_0001_001.tif")))
             {
                 Assert.Equal(150, page.HorizontalResolution);
+                Assert.True(page.GetPixel(page.Width / 4, page.Height / 2).GetBrightness() < 0.2f);
             }
+
+            // A document that fails ends the batch with errors: nothing is exported.
+            File.WriteAllText(Path.Combine(batch, "Doc002", "page001.png"), "no image");
+            settings.ConnectorSettings[settings.Connector] = System.Text.Encoding.UTF8.GetBytes(folder = batch + "-failed");
+            Assert.NotNull(Release(settings, batch, out pdfs));
+            Assert.False(Directory.Exists(folder));
 
             // List report, printed too: its two pages as one document.
             ReportSettings list = ExampleSettings.List();
@@ -263,13 +277,14 @@ namespace CB_ReportGenerator.Tests
             Assert.Equal(Bytes(expected), ReadBack(Written(11, "P", false, 2, true, printer, "b.png", 0, 1, text.TypeId, text, 3, 1f, 2f, 0, 0, true, 0.5f, true, 150, Guid.Empty, connector)));
 
             // 98 and 99 are list reports of text headers and columns, which become items inset by
-            // the column's margin; 99 lacks the orientation.
+            // the column's margin, and a column of an unknown type is dropped; 99 lacks the orientation.
             object[] columns =
             {
-                3,
+                4,
                 2, (int)Column.ColumnType.BarCodeCode128, 3f, 4f, 8, 0.5f, "Invoice", -1, 0f, "",
                 2, (int)Column.ColumnType.Page, 7f, 2f, 8, 0f, "", 2, 0.1f, "",
                 2, (int)Column.ColumnType.ImageFromFile, 9f, 2f, 8, 0f, "", -1, 0f, "logo.png",
+                2, 3, 1f, 1f, 8, 0f, "", -1, 0f, "",
                 1, text,
             };
             expected = ExampleSettings.Defaults(ReportSettings.ReportTypeList);

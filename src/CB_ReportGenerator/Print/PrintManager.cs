@@ -307,7 +307,7 @@ namespace CB_ReportGenerator.Print
                     if (0 < borderPixels)
                     {
                         // Border
-                        graphics.FillRectangle(new SolidBrush(Color.Black), new Rectangle(left - borderPixels, top - borderPixels, w + borderPixels * 2, h + borderPixels * 2));
+                        graphics.FillRectangle(Brushes.Black, new Rectangle(left - borderPixels, top - borderPixels, w + borderPixels * 2, h + borderPixels * 2));
                     }
 
                     // Paint image on page
@@ -341,6 +341,7 @@ namespace CB_ReportGenerator.Print
             graphics.DrawLine(pen, rectangle.Location, new Point(rectangle.Right, rectangle.Bottom));
             graphics.DrawLine(pen, new Point(rectangle.Right, rectangle.Top), new Point(rectangle.Left, rectangle.Bottom));
             graphics.DrawRectangle(pen, rectangle);
+            pen.Dispose();
         }
 
         /// <summary>   Item print area. </summary>
@@ -390,8 +391,8 @@ namespace CB_ReportGenerator.Print
                 case GALRANIA.Common.PrintText.TextLocation.MiddleLeft:
                 case GALRANIA.Common.PrintText.TextLocation.MiddleCenter:
                 case GALRANIA.Common.PrintText.TextLocation.MiddleRight:
-                    // Middle rows leave top at 0, so they start at the surface top, not at
-                    // printArea.Top and not at the vertical centre.
+                    // Centred items ignore TopCm and BottomCm, as centred columns ignore LeftCm and RightCm.
+                    top = printArea.Top + printArea.Height / 2 - Utilities.CmToPixelsV(graphics, item.HeightCm / 2.0f);
                     break;
 
                 case GALRANIA.Common.PrintText.TextLocation.BottomLeft:
@@ -493,6 +494,7 @@ namespace CB_ReportGenerator.Print
                 if (outline)
                 {
                     // Very, very poor technique
+                    using (SolidBrush outlineBrush = new SolidBrush(outlineColor))
                     for (int x = -2; x <= 2; x++)
                     {
                         // The outline is the text drawn at every offset from -2 to 2 px on both
@@ -501,12 +503,14 @@ namespace CB_ReportGenerator.Print
                         {
                             Rectangle rectangle = textRectangle;
                             rectangle.Offset(x, y);
-                            // A new brush is made for every draw, 25 for each outlined text.
-                            graphics.DrawString(text, textFont, new SolidBrush(outlineColor), rectangle, format);
+                            // One brush makes all 25 draws of each outlined text.
+                            graphics.DrawString(text, textFont, outlineBrush, rectangle, format);
                         }
                     }
                 }
-                graphics.DrawString(text, textFont, new SolidBrush(textColor), textRectangle, format);
+                using (SolidBrush textBrush = new SolidBrush(textColor))
+                    graphics.DrawString(text, textFont, textBrush, textRectangle, format);
+                format.Dispose();
             }
         }
 
@@ -534,6 +538,7 @@ namespace CB_ReportGenerator.Print
                 // differently from page to page.
                 graphics.RenderingOrigin = new Point(- Random.Next(10), -Random.Next(10));
                 graphics.FillRectangle(brush, 0, 0, pageSize.Width, pageSize.Height);
+                brush.Dispose();
             }
             else
             {

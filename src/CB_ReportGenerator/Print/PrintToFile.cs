@@ -84,9 +84,9 @@ namespace CB_ReportGenerator.Print
                 string outputFilePath = GALRANIA.Common.TempDirectory.NewFileName(".tif");
                 GALRANIA.Common.Tiff tiff = GALRANIA.Common.Tiff.FromImage(image);
                 tiff.Save(outputFilePath);
-                // Only the TIFF's bitmap is released here; the page bitmap created above is not
-                // disposed.
+                // The TIFF's bitmap and the page bitmap created above are both released here.
                 tiff.DisposeBitmap();
+                image.Dispose();
                 fileNames.Add(outputFilePath);
             } while (e.HasMorePages);
 
