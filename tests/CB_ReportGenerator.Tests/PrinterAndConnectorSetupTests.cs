@@ -47,6 +47,17 @@ namespace CB_ReportGenerator.Tests
             Assert.Equal("PDF", printer.PrinterName);
             Assert.Equal(2, printer.Copies);
             Assert.Equal(folder, Encoding.UTF8.GetString(saved.ConnectorSettings[saved.Connector]));
+
+            // A saved connector that is not installed stays; with none selected, its Setup does nothing.
+            Guid missing = Guid.NewGuid();
+            saved = Setup(Connector(stored => stored.Connector = missing), dialog =>
+            {
+                Get<CheckEdit>(dialog, "chkExport").Checked = true;
+                Press(dialog, "btnConnectorSetup");
+                Get<CheckEdit>(dialog, "chkExport").Checked = false;
+                Press(dialog, "btnOK");
+            });
+            Assert.Equal(missing, saved.Connector);
         }
     }
 }

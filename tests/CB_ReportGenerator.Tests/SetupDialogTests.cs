@@ -52,9 +52,13 @@ namespace CB_ReportGenerator.Tests
                 Assert.Equal("doc-{@Customer}", name.Text);
                 Assert.Equal("doc-@Customer", Get<LabelControl>(dialog, "txtSampleDocumentName").Text);
 
-                // An invalid name keeps the dialog open, marked red.
+                // An invalid name keeps the dialog open, marked red, and says so.
                 name.Text = "doc-{Unknown}";
-                Press(dialog, "btnOK");
+                Modal<Form>(() => Press(dialog, "btnOK"), box =>
+                {
+                    Assert.Equal("Invalid Document name", MessageText(box));
+                    box.Close();
+                });
                 Assert.True(dialog.Visible);
                 Assert.Equal(Color.Red, name.ForeColor);
 

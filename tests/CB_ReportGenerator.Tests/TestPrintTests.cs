@@ -1,4 +1,6 @@
 using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Xunit;
 using static CB_ReportGenerator.Tests.Dialogs;
 
@@ -13,6 +15,15 @@ namespace CB_ReportGenerator.Tests
             string[] before = Directory.GetFiles(PdfFolder, "*.pdf");
             Setup(Connector(stored => stored.StandardItems = new[] { BlackSquare() }), dialog =>
             {
+                // An invalid document name is said, not thrown.
+                TextEdit name = Get<TextEdit>(dialog, "txtDocumentName");
+                name.Text = "doc-{Unknown}";
+                Modal<Form>(() => Press(dialog, "btnPrint"), box =>
+                {
+                    Assert.Equal("Exception of type 'System.Exception' was thrown.", MessageText(box));
+                    box.Close();
+                });
+                name.Text = "doc";
                 Press(dialog, "btnPrint");
                 Press(dialog, "btnCancel");
             });

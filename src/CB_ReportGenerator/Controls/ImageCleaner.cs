@@ -295,7 +295,8 @@ namespace CB_ReportGenerator.Controls
         }
         protected override void OnPaint(PaintEventArgs eventArgs)
         {
-            eventArgs.Graphics.FillRectangle(new SolidBrush(BackColor), 0, 0, Width, Height);
+            using (SolidBrush background = new SolidBrush(BackColor))
+                eventArgs.Graphics.FillRectangle(background, 0, 0, Width, Height);
 
             if (null != m_ImageFull)
             {
@@ -318,8 +319,10 @@ namespace CB_ReportGenerator.Controls
                 Rectangle zoomAreaRect = GetZoomAreaRect();
                 if (0 < zoomAreaRect.Width && 0 < zoomAreaRect.Height)
                 {
-                    eventArgs.Graphics.FillRectangle(new SolidBrush(this.ColorZoomAreaBackground), zoomAreaRect);
-                    eventArgs.Graphics.DrawRectangle(new Pen(this.ColorZoomAreaBorder, 1.0F), zoomAreaRect);
+                    using (SolidBrush brush = new SolidBrush(this.ColorZoomAreaBackground))
+                        eventArgs.Graphics.FillRectangle(brush, zoomAreaRect);
+                    using (Pen pen = new Pen(this.ColorZoomAreaBorder, 1.0F))
+                        eventArgs.Graphics.DrawRectangle(pen, zoomAreaRect);
                 }
             }
         }
@@ -380,16 +383,21 @@ namespace CB_ReportGenerator.Controls
             region.Exclude(borderRectangle);
 
             graphics.Clip = region;
-            graphics.FillRectangle(new SolidBrush(outside), image);
+            using (SolidBrush brush = new SolidBrush(outside))
+                graphics.FillRectangle(brush, image);
             graphics.ResetClip();
             graphics.DrawRectangle(pen, borderRectangle);
+            region.Dispose();
+            pen.Dispose();
         }
 
         private void DrawInside(Graphics graphics, Rectangle selection, Color inside, Color border)
         {
             Rectangle borderRectangle = selection;
-            graphics.FillRectangle(new SolidBrush(inside), borderRectangle);
-            graphics.DrawRectangle(new Pen(border), borderRectangle);
+            using (SolidBrush brush = new SolidBrush(inside))
+                graphics.FillRectangle(brush, borderRectangle);
+            using (Pen pen = new Pen(border))
+                graphics.DrawRectangle(pen, borderRectangle);
         }
 
         private void ImageCleaner_MouseWheel(object sender, MouseEventArgs e)
@@ -1180,12 +1188,12 @@ namespace CB_ReportGenerator.Controls
 
         /// <summary>
         /// Sets the erase colour from the image pixel under the point. Outside the image it raises
-        /// a fully transparent colour only when raiseIfOutsideImage is true. The guard checks
-        /// ColorChanged, but the call below is to ColorSelected.
+        /// a fully transparent colour only when raiseIfOutsideImage is true, and only when someone
+        /// handles ColorSelected.
         /// </summary>
         protected virtual void OnColorSelected(Point location, bool raiseIfOutsideImage)
         {
-            if (this.ColorChanged == null)
+            if (this.ColorSelected == null)
                 return;
 
             if (null != m_ImageFull && 0 <= location.X && location.X < m_ImageFull.Width &&
@@ -1351,6 +1359,11 @@ namespace CB_ReportGenerator.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            // The control owns the page bitmaps.
+            if (disposing)
+            {
+                ClearImage();
             }
             base.Dispose(disposing);
         }

@@ -268,8 +268,9 @@ namespace CB_ReportGenerator.Controls
                       InsertNode(newItem);
                   }
               }
-              catch(Exception)
+              catch(Exception ex)
               {
+                  XtraMessageBox.Show(ex.Message, ParentForm.Text);
               }
           }
         }

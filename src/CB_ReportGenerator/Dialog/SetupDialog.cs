@@ -225,8 +225,11 @@ namespace CB_ReportGenerator.Dialog
 			// lstResolution only offers whole numbers, so the conversion parses for any listed
 			// entry.
 			settings.ExportResolution = Convert.ToInt32(lstResolution.Text);
-			// Expects a connector to be selected; an empty selection makes this cast fail.
-			settings.Connector = ((ConnectorInfo)lstConnector.SelectedItem).Guid;
+			// With no connector selected, the settings keep the one they have.
+			if (null != lstConnector.SelectedItem)
+			{
+				settings.Connector = ((ConnectorInfo)lstConnector.SelectedItem).Guid;
+			}
             settings.ConnectorSettings = m_ConnectorSettings;
 		}
 
@@ -453,8 +456,9 @@ namespace CB_ReportGenerator.Dialog
 				// settings object untouched.
 				this.DialogResult = DialogResult.OK;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, this.Text);
 			}
 		}
 
@@ -688,6 +692,7 @@ namespace CB_ReportGenerator.Dialog
         {
           PreviewDialog dlg = new PreviewDialog(export.GetDocument(1).GetPage(1).OutputFileName);
           dlg.ShowDialog();
+          dlg.Dispose();
         }
       }
       catch (Exception ex)
@@ -698,21 +703,28 @@ namespace CB_ReportGenerator.Dialog
 
 		private void btnPrint_Click(object sender, EventArgs e)
 		{
-			ReportSettings reportSettings = new ReportSettings();
-			Save(reportSettings);
-			// The test page is always printed and never exported, whatever the checkboxes say. The
-			// settings are serialized under this connector's id, the way a real export would
-			// receive them.
-			reportSettings.Print = true;
-			reportSettings.Export = false;
-			IDictionary<Guid, byte[]> connectorSettings = new Dictionary<Guid, byte[]>();
-			using (MemoryStream stream = new MemoryStream())
+			try
 			{
-				reportSettings.Serialize(ExportConnector.StringId, stream);
-				connectorSettings.Add(m_Connector.Id, stream.ToArray());
-			}
+				ReportSettings reportSettings = new ReportSettings();
+				Save(reportSettings);
+				// The test page is always printed and never exported, whatever the checkboxes say. The
+				// settings are serialized under this connector's id, the way a real export would
+				// receive them.
+				reportSettings.Print = true;
+				reportSettings.Export = false;
+				IDictionary<Guid, byte[]> connectorSettings = new Dictionary<Guid, byte[]>();
+				using (MemoryStream stream = new MemoryStream())
+				{
+					reportSettings.Serialize(ExportConnector.StringId, stream);
+					connectorSettings.Add(m_Connector.Id, stream.ToArray());
+				}
 
-            ExportConnector.ExportBatch(m_Exporters, m_Job, m_ReleaseData, m_LicenseData, ExportConnector.ConnectorId, connectorSettings, TestBatch());
+				ExportConnector.ExportBatch(m_Exporters, m_Job, m_ReleaseData, m_LicenseData, ExportConnector.ConnectorId, connectorSettings, TestBatch());
+			}
+			catch (Exception ex)
+			{
+				DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, this.Text);
+			}
 		}
 
         /// <summary>
@@ -747,7 +759,11 @@ namespace CB_ReportGenerator.Dialog
 		private void btnConnectorSetup_Click(object sender, EventArgs e)
 		{
 			// The connector's own setup edits its settings, and the serialized result replaces the
-			// entry in m_ConnectorSettings through ref.
+			// entry in m_ConnectorSettings through ref. With no connector selected there is nothing to set up.
+			if (null == lstConnector.SelectedItem)
+			{
+				return;
+			}
 			IReleaseScript2 releaseScript = Utilities.DeserializeConnector(((ConnectorInfo)lstConnector.SelectedItem).Guid, m_ConnectorSettings);
 			releaseScript.Setup(m_Exporters, m_Job, m_ReleaseData, m_LicenseData);
 			Utilities.SerializeConnector(releaseScript, ref m_ConnectorSettings);

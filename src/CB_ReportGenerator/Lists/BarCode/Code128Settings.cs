@@ -90,16 +90,18 @@ namespace CB_ReportGenerator.Lists.BarCode
 
         public bool Setup(object parameters)
         {
-            Code128SetupDialog dialog = new Code128SetupDialog(this, (ListsSetupParameters)parameters);
-            // Changes are copied back only on OK; Cancel leaves this item untouched.
-            if (System.Windows.Forms.DialogResult.OK == dialog.ShowDialog())
+            using (Code128SetupDialog dialog = new Code128SetupDialog(this, (ListsSetupParameters)parameters))
             {
-                Code128Settings p = dialog.Settings;
-                PrintItem = p.PrintItem;
-                Text = p.Text;
-                return true;
+                // Changes are copied back only on OK; Cancel leaves this item untouched.
+                if (System.Windows.Forms.DialogResult.OK == dialog.ShowDialog())
+                {
+                    Code128Settings p = dialog.Settings;
+                    PrintItem = p.PrintItem;
+                    Text = p.Text;
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
 
         #endregion Interface IListEditorItem

@@ -87,19 +87,21 @@ namespace CB_ReportGenerator.Lists.BarCode
 
 		public bool Setup(object parameters)
 		{
-			QrCodeSetupDialog setup = new Lists.BarCode.QrCodeSetupDialog(this, (ListsSetupParameters)parameters);
-			if(System.Windows.Forms.DialogResult.OK == setup.ShowDialog())
+			using (QrCodeSetupDialog setup = new Lists.BarCode.QrCodeSetupDialog(this, (ListsSetupParameters)parameters))
 			{
-				// Changes are copied back only when the dialog returns OK; on cancel this item
-				// stays as it was.
-				QrCodeSettings settings = setup.Settings;
-				PrintItem = settings.PrintItem;
-				Alignment = settings.Alignment;
-				Text = settings.Text;
-				return true;
+				if(System.Windows.Forms.DialogResult.OK == setup.ShowDialog())
+				{
+					// Changes are copied back only when the dialog returns OK; on cancel this item
+					// stays as it was.
+					QrCodeSettings settings = setup.Settings;
+					PrintItem = settings.PrintItem;
+					Alignment = settings.Alignment;
+					Text = settings.Text;
+					return true;
+				}
+				else
+					return false;
 			}
-			else
-				return false;
 		}
 	}
 }

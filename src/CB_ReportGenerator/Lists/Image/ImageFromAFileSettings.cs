@@ -129,19 +129,21 @@ namespace CB_ReportGenerator.Lists.Image
 		/// <returns>True if setupcompleted ok</returns>
 		public bool Setup(object parameters)
 		{
-			ImageFromAFileSetupDialog dialog = new ImageFromAFileSetupDialog(this, (ListsSetupParameters)parameters);
-			// Settings change only when the dialog returns OK; on cancel this item is left
-			// unchanged and false is returned.
-			if (DialogResult.OK == dialog.ShowDialog())
+			using (ImageFromAFileSetupDialog dialog = new ImageFromAFileSetupDialog(this, (ListsSetupParameters)parameters))
 			{
-				ImageFromAFileSettings settings = dialog.Settings;
-				PrintItem = settings.PrintItem;
-				BorderCm = settings.BorderCm;
-				Alignment = settings.Alignment;
-				ImageFileName = settings.ImageFileName;
-				return true;
+				// Settings change only when the dialog returns OK; on cancel this item is left
+				// unchanged and false is returned.
+				if (DialogResult.OK == dialog.ShowDialog())
+				{
+					ImageFromAFileSettings settings = dialog.Settings;
+					PrintItem = settings.PrintItem;
+					BorderCm = settings.BorderCm;
+					Alignment = settings.Alignment;
+					ImageFileName = settings.ImageFileName;
+					return true;
+				}
+				return false;
 			}
-			return false;
 		}
 		#endregion
 	}

@@ -241,31 +241,33 @@ namespace CB_ReportGenerator.Lists.Image
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void btnImage_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            // The OS dialog refuses names of files that do not exist. Text typed directly into
-            // txtImage is not checked this way.
-            dialog.CheckFileExists = true;
-            dialog.Filter = "All Picture files|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff" +
-                "|Bitmap Files|*.bmp|GIF|*.gif|JPEG|*.jpg;*.jpeg" +
-                "|PNG|*.png|TIFF|*.tif;*.tiff";
-            dialog.Title = "Select the image to draw on B&W images";
-            try
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                // GetDirectoryName throws on malformed paths. Those are ignored, so the dialog
-                // opens in its default folder.
-                dialog.InitialDirectory = Path.GetDirectoryName(txtImage.Text);
-            }
-            catch (Exception)
-            {
-                //ignore
-            }
+                // The OS dialog refuses names of files that do not exist. Text typed directly into
+                // txtImage is not checked this way.
+                dialog.CheckFileExists = true;
+                dialog.Filter = "All Picture files|*.bmp;*.gif;*.jpg;*.jpeg;*.png;*.tif;*.tiff" +
+                    "|Bitmap Files|*.bmp|GIF|*.gif|JPEG|*.jpg;*.jpeg" +
+                    "|PNG|*.png|TIFF|*.tif;*.tiff";
+                dialog.Title = "Select the image to draw on B&W images";
+                try
+                {
+                    // GetDirectoryName throws on malformed paths. Those are ignored, so the dialog
+                    // opens in its default folder.
+                    dialog.InitialDirectory = Path.GetDirectoryName(txtImage.Text);
+                }
+                catch (Exception)
+                {
+                    //ignore
+                }
 
-            dialog.FileName = txtImage.Text;
-            if (DialogResult.OK == dialog.ShowDialog())
-            {
-                // Only a confirmed choice replaces the typed path. Cancel leaves txtImage
-                // unchanged.
-                txtImage.Text = dialog.FileName;
+                dialog.FileName = txtImage.Text;
+                if (DialogResult.OK == dialog.ShowDialog())
+                {
+                    // Only a confirmed choice replaces the typed path. Cancel leaves txtImage
+                    // unchanged.
+                    txtImage.Text = dialog.FileName;
+                }
             }
         }
 

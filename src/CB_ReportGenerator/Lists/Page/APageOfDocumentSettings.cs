@@ -98,21 +98,21 @@ namespace CB_ReportGenerator.Lists.Page
 		/// <summary>Setup dialog for this item</summary>
 		public bool Setup(object parameters)
 		{
-			var dlg = new APageOfDocumentSetupDialog(this, (ListsSetupParameters)parameters);
+			using (var dlg = new APageOfDocumentSetupDialog(this, (ListsSetupParameters)parameters))
+			{				if (DialogResult.OK == dlg.ShowDialog())
+				{
+					// Values are copied field by field so this object stays the one the list holds.
+					var newItem = dlg.Settings;
 
-			if (DialogResult.OK == dlg.ShowDialog())
-			{
-				// Values are copied field by field so this object stays the one the list holds.
-				var newItem = dlg.Settings;
-
-				PrintItem = newItem.PrintItem;
-				BorderCm = newItem.BorderCm;
-				Alignment = newItem.Alignment;
-				PageNumber = newItem.PageNumber;
-				return true;
+					PrintItem = newItem.PrintItem;
+					BorderCm = newItem.BorderCm;
+					Alignment = newItem.Alignment;
+					PageNumber = newItem.PageNumber;
+					return true;
+				}
+				else
+					return false;
 			}
-			else
-				return false;
 		}
 		#endregion
 	}

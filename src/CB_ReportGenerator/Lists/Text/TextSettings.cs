@@ -116,21 +116,23 @@ namespace CB_ReportGenerator.Lists.Text
         public bool Setup(object parameters)
         {
             // A cast failure here is not caught, so parameters must be ListsSetupParameters.
-            var dlg = new TextSetupDialog(this, (ListsSetupParameters)parameters);
-            if (DialogResult.OK == dlg.ShowDialog()) {
-                TextSettings s = dlg.Settings;
-                // Fields are copied one by one so this instance stays the one its owner holds;
-                // after a cancel nothing changes and false is returned.
-                PrintItem = s.PrintItem;
-                Alignment = s.Alignment;
-                Text = s.Text;
-                Font = s.Font;
-                FontColor = s.FontColor;
-                Outline = s.Outline;
-                OutlineColor = s.OutlineColor;
-                return true;
+            using (var dlg = new TextSetupDialog(this, (ListsSetupParameters)parameters))
+            {
+                if (DialogResult.OK == dlg.ShowDialog()) {
+                    TextSettings s = dlg.Settings;
+                    // Fields are copied one by one so this instance stays the one its owner holds;
+                    // after a cancel nothing changes and false is returned.
+                    PrintItem = s.PrintItem;
+                    Alignment = s.Alignment;
+                    Text = s.Text;
+                    Font = s.Font;
+                    FontColor = s.FontColor;
+                    Outline = s.Outline;
+                    OutlineColor = s.OutlineColor;
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
     }
 }

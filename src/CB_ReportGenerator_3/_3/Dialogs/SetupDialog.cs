@@ -179,7 +179,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             chkExport.Checked = settings.Export;
             lstResolution.Text = Convert.ToString(settings.ExportResolution);
             // Only a connector whose Guid is in the loaded list is selected. If none matches, the
-            // previous selection stays, and Save casts whatever lstConnector holds.
+            // previous selection stays, and with none Save keeps the settings' connector.
             foreach (GALRANIA.Common.ConnectorInfo ci in lstConnector.Properties.Items)
             {
                 if (ci.Guid.Equals(settings.Connector))
@@ -223,7 +223,10 @@ namespace CB_ReportGenerator_3._3.Dialogs
             settings.PrintMarginCm = GALRANIA.Common.Utilities.LocalToCm(txtMargin.Value);
             settings.Export = chkExport.Checked;
             settings.ExportResolution = Convert.ToInt32(lstResolution.Text);
-            settings.Connector = ((GALRANIA.Common.ConnectorInfo)lstConnector.SelectedItem).Guid;
+            if (null != lstConnector.SelectedItem)
+            {
+                settings.Connector = ((GALRANIA.Common.ConnectorInfo)lstConnector.SelectedItem).Guid;
+            }
             settings.ConnectorSettings = m_ConnectorSettings;
         }
 
@@ -404,8 +407,8 @@ namespace CB_ReportGenerator_3._3.Dialogs
         void btnOK_Click(object sender, EventArgs e)
         {
             // DialogResult is cleared first so the OK button does not close the form unless Save
-            // succeeds; any exception, including the one thrown for an invalid name, leaves the
-            // dialog open with the name box focused.
+            // succeeds; any exception, including the one thrown for an invalid name, is shown and
+            // leaves the dialog open with the name box focused.
             DialogResult = DialogResult.None;
             try
             {
@@ -423,8 +426,9 @@ namespace CB_ReportGenerator_3._3.Dialogs
                 Save(m_Settings);
                 DialogResult = DialogResult.OK;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show(ex.Message, Text);
             }
         }
 
@@ -655,6 +659,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
                 {
                     var previewDialog = new PreviewDialog(export.GetDocument(1).GetPage(1).OutputFileName);
                     previewDialog.ShowDialog();
+                    previewDialog.Dispose();
                 }
             }
             catch (Exception ex)
@@ -665,20 +670,27 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnPrint_Click(object sender, EventArgs e)
         {
-            var settings = new CB_ReportGenerator.ReportSettings();
-            Save(settings);
-            // A test print always prints and never exports, whatever the boxes show.
-            settings.Print = true;
-            settings.Export = false;
-            // The settings are serialized under the connector's own id so that ExportBatch reads
-            // them as if they came from a saved setup.
-            IDictionary<Guid, byte[]> connectorSettings = new Dictionary<Guid, byte[]>();
-            using (var stream = new MemoryStream())
+            try
             {
-                settings.Serialize(CB_ReportGenerator.ExportConnector.StringId, stream);
-                connectorSettings.Add(m_Connector.Id, stream.ToArray());
+                var settings = new CB_ReportGenerator.ReportSettings();
+                Save(settings);
+                // A test print always prints and never exports, whatever the boxes show.
+                settings.Print = true;
+                settings.Export = false;
+                // The settings are serialized under the connector's own id so that ExportBatch reads
+                // them as if they came from a saved setup.
+                IDictionary<Guid, byte[]> connectorSettings = new Dictionary<Guid, byte[]>();
+                using (var stream = new MemoryStream())
+                {
+                    settings.Serialize(CB_ReportGenerator.ExportConnector.StringId, stream);
+                    connectorSettings.Add(m_Connector.Id, stream.ToArray());
+                }
+                CB_ReportGenerator.ExportConnector.ExportBatch(m_Exporters, m_Job, m_ReleaseData, m_LicenseData, CB_ReportGenerator.ExportConnector.ConnectorId, connectorSettings, TestBatch());
             }
-            CB_ReportGenerator.ExportConnector.ExportBatch(m_Exporters, m_Job, m_ReleaseData, m_LicenseData, CB_ReportGenerator.ExportConnector.ConnectorId, connectorSettings, TestBatch());
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, Text);
+            }
         }
 
         IBatch TestBatch()
@@ -708,6 +720,11 @@ namespace CB_ReportGenerator_3._3.Dialogs
 
         void btnConnectorSetup_Click(object sender, EventArgs e)
         {
+            // With no connector selected there is nothing to set up.
+            if (null == lstConnector.SelectedItem)
+            {
+                return;
+            }
             var connector = GALRANIA.Common.Utilities.DeserializeConnector(((GALRANIA.Common.ConnectorInfo)lstConnector.SelectedItem).Guid, m_ConnectorSettings);
             connector.Setup(m_Exporters, m_Job, m_ReleaseData, m_LicenseData);
             // The connector's settings are written back by reference into the map that Save
