@@ -1,5 +1,5 @@
-/* Stand-in for the three Win32 calls that GALRANIA.Common.Png makes (user32's GetIconInfo and
- * CreateIconIndirect, gdi32's DeleteObject), which Mono lacks. Under Mono an icon handle
+/* Stand-in for the four Win32 calls that GALRANIA.Common.Png makes (user32's GetIconInfo,
+ * CreateIconIndirect and DestroyIcon, gdi32's DeleteObject), which Mono lacks. Under Mono an icon handle
  * (Bitmap.GetHicon) and a bitmap handle are both libgdiplus images, and a cursor handle is an X
  * cursor, so the calls work on those. CB_ReportGenerator.dll.config maps user32.dll and
  * gdi32.dll to this library. */
@@ -60,6 +60,11 @@ void *CreateIconIndirect(ICONINFO *info)
     XcursorImageDestroy(image);
     XFlush(display);
     return (void *)cursor;
+}
+
+int DestroyIcon(void *icon)
+{
+    return 0 == GdipDisposeImage(icon);
 }
 
 int DeleteObject(void *object)

@@ -69,14 +69,14 @@ namespace GALRANIA.Common
 				{
 					string text = value;
 
-					StringFormat sf = new StringFormat
+					using (StringFormat sf = new StringFormat
 					{
 						Alignment = StringAlignment.Center,
 						LineAlignment = StringAlignment.Center
-					};
-
-					graphics.DrawString(
-						text, new Font("Arial", (float)FontSize), new SolidBrush(Color.Black), new RectangleF(0, imageHeight + (textHeight - imageHeight) / 15, imageWitdh, (textHeight - imageHeight)), sf);
+					})
+					using (Font font = new Font("Arial", (float)FontSize))
+						graphics.DrawString(
+							text, font, Brushes.Black, new RectangleF(0, imageHeight + (textHeight - imageHeight) / 15, imageWitdh, (textHeight - imageHeight)), sf);
 				}
 			}
 

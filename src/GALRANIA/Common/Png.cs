@@ -23,6 +23,7 @@ namespace GALRANIA.Common
 			tmp.xHotspot = image.Width * 3 / 8;
 			tmp.yHotspot = image.Height * 3 / 8;
 			Cursor cursor = new Cursor(CreateIconIndirect(ref tmp));
+			DestroyIcon(ptr);
 			if (IntPtr.Zero != tmp.hbmMask)
 			{
 				DeleteObject(tmp.hbmMask);
@@ -43,6 +44,9 @@ namespace GALRANIA.Common
 
 		[DllImport("user32.dll")]
 		public static extern IntPtr CreateIconIndirect(ref IconInfo icon);
+
+		[DllImport("user32.dll")]
+		public static extern bool DestroyIcon(IntPtr hIcon);
 
 		[DllImport("gdi32.dll")]
 		public static extern bool DeleteObject(IntPtr hObject);

@@ -64,6 +64,10 @@ namespace GALRANIA.Common
 				PrintText t = new PrintText();
 				Value = t.Value;
 				Location = t.Location;
+				TopMargin = t.TopMargin;
+				LeftMargin = t.LeftMargin;
+				BottomMargin = t.BottomMargin;
+				RightMargin = t.RightMargin;
 				Font = t.Font;
 				Color = t.Color;
 				Outline = t.Outline;
