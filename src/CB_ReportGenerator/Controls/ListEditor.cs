@@ -54,8 +54,8 @@ namespace CB_ReportGenerator.Controls
         list = value;
         // A double-click opens the focused item for modifying, and focus changes refresh which
         // buttons are enabled.
-        list.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(lstColumns_MouseDoubleClick);
-        list.FocusedNodeChanged += new FocusedNodeChangedEventHandler(lstColumns_FocusedNodeChanged);
+        list.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(list_MouseDoubleClick);
+        list.FocusedNodeChanged += new FocusedNodeChangedEventHandler(list_FocusedNodeChanged);
       }
     }
 
@@ -140,11 +140,11 @@ namespace CB_ReportGenerator.Controls
     /// Cleared while a move rebuilds the list, so the button states are not recomputed from
     /// half-built node lists.
     /// </summary>
-    private bool m_TrackCFocusChange = true;
+    private bool m_TrackFocusChange = true;
 
-    private void lstColumns_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+    private void list_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
     {
-      if (m_TrackCFocusChange)
+      if (m_TrackFocusChange)
       {
         bool enabled = list.FocusedNode != null;
         btnEdit.Enabled = btnDelete.Enabled = btnDuplicate.Enabled = enabled;
@@ -156,7 +156,7 @@ namespace CB_ReportGenerator.Controls
     //
     // Dig the item out of the node and edit it
     //
-    private void lstColumns_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+    private void list_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 	  {
       this.EditNode(); 
 	  }
@@ -233,7 +233,7 @@ namespace CB_ReportGenerator.Controls
       finally
       {
         list.EndUnboundLoad();
-        m_TrackCFocusChange = true;
+        m_TrackFocusChange = true;
         // Finally, focus to the inserted node
         list.FocusedNode = null;
         list.FocusedNode = list.Nodes[insertAt];
@@ -262,7 +262,7 @@ namespace CB_ReportGenerator.Controls
               {
                   // The base returns null, so nothing is inserted unless a derived editor can
                   // rebuild the item from its type id.
-                  IListEditorItem newItem = this.DeserializeExtractRule(sr, focusedItem.TypeId);
+                  IListEditorItem newItem = this.DeserializeItem(sr, focusedItem.TypeId);
                   if (newItem != null)
                   {
                       InsertNode(newItem);
@@ -278,7 +278,7 @@ namespace CB_ReportGenerator.Controls
     }
     }
 
-    internal virtual IListEditorItem DeserializeExtractRule(Deserializer reader, Guid guid) { return null; }
+    internal virtual IListEditorItem DeserializeItem(Deserializer reader, Guid guid) { return null; }
 
     //
     // Let the item edit itself
@@ -327,7 +327,7 @@ namespace CB_ReportGenerator.Controls
     {
       if (list.FocusedNode != null && list.FocusedNode.PrevNode != null)
       { 
-      m_TrackCFocusChange = false;
+      m_TrackFocusChange = false;
       int foc = list.Nodes.IndexOf(list.FocusedNode);
       // Clear the focused node to ensure subsequent processing is guaranteed not to change it
         list.FocusedNode = null;
@@ -354,7 +354,7 @@ namespace CB_ReportGenerator.Controls
         finally
         {
           list.EndUnboundLoad();
-          m_TrackCFocusChange = true;
+          m_TrackFocusChange = true;
           list.FocusedNode = null;
           list.FocusedNode = list.Nodes[foc];
           this.list.Focus();
@@ -369,7 +369,7 @@ namespace CB_ReportGenerator.Controls
     {
       if (list.FocusedNode != null && list.FocusedNode.NextNode != null)
       { 
-      m_TrackCFocusChange = false;
+      m_TrackFocusChange = false;
       int foc = list.Nodes.IndexOf(list.FocusedNode);
       // Clear the focused node to ensure subsequent processing is guaranteed not to change it
         list.FocusedNode = null;
@@ -395,7 +395,7 @@ namespace CB_ReportGenerator.Controls
         finally
         {
           list.EndUnboundLoad();
-          m_TrackCFocusChange = true;
+          m_TrackFocusChange = true;
           list.FocusedNode = null;
           // The focused item now sits one place further down.
           list.FocusedNode = list.Nodes[foc+1];

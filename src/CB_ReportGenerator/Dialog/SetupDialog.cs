@@ -85,7 +85,7 @@ namespace CB_ReportGenerator.Dialog
 				private DevExpress.XtraBars.BarButtonItem btnSAddQrCode;
 				private DevExpress.XtraBars.BarButtonItem btnSAddPageOfDocument;
 				private DevExpress.XtraBars.BarButtonItem btnSAddImageFromFile;
-				private CB_ReportGenerator.Controls.SEditor lstSEditor;
+				private CB_ReportGenerator.Controls.ListPrintItemEditor lstSEditor;
 				private DevExpress.XtraEditors.PanelControl panelStandard;
 				private DevExpress.XtraEditors.PanelControl panelPrintDocument;
 				private DevExpress.XtraEditors.PanelControl panelList;
@@ -94,7 +94,7 @@ namespace CB_ReportGenerator.Dialog
 				private DevExpress.XtraTab.XtraTabControl tabList;
 				private DevExpress.XtraTab.XtraTabPage tabHeaderFooter;
 				private DevExpress.XtraTab.XtraTabPage tabLines;
-				private CB_ReportGenerator.Controls.SEditor lstHEditor;
+				private CB_ReportGenerator.Controls.ListPrintItemEditor lstHEditor;
 				private DevExpress.XtraTreeList.TreeList lstHeaderFooter;
 				private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn5;
 				private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn6;
@@ -102,7 +102,7 @@ namespace CB_ReportGenerator.Dialog
 				private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn8;
 				private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox3;
 				private DevExpress.XtraEditors.LabelControl lblColumns;
-				private CB_ReportGenerator.Controls.SEditor lstCEditor;
+				private CB_ReportGenerator.Controls.ListPrintItemEditor lstCEditor;
 				private DevExpress.XtraBars.PopupMenu popupMenuCAdd;
 				private DevExpress.XtraTreeList.TreeList lstColumns;
 				private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn9;
@@ -909,7 +909,7 @@ namespace CB_ReportGenerator.Dialog
             this.panelList = new DevExpress.XtraEditors.PanelControl();
             this.tabList = new DevExpress.XtraTab.XtraTabControl();
             this.tabHeaderFooter = new DevExpress.XtraTab.XtraTabPage();
-            this.lstHEditor = new CB_ReportGenerator.Controls.SEditor();
+            this.lstHEditor = new CB_ReportGenerator.Controls.ListPrintItemEditor();
             this.lstHeaderFooter = new DevExpress.XtraTreeList.TreeList();
             this.treeListColumn5 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn6 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -949,7 +949,7 @@ namespace CB_ReportGenerator.Dialog
             this.treeListColumn12 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemComboBox4 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.lblColumns = new DevExpress.XtraEditors.LabelControl();
-            this.lstCEditor = new CB_ReportGenerator.Controls.SEditor();
+            this.lstCEditor = new CB_ReportGenerator.Controls.ListPrintItemEditor();
             this.popupMenuCAdd = new DevExpress.XtraBars.PopupMenu(this.components);
             this.txtLines = new DevExpress.XtraEditors.SpinEdit();
             this.panelStandard = new DevExpress.XtraEditors.PanelControl();
@@ -959,7 +959,7 @@ namespace CB_ReportGenerator.Dialog
             this.colSValue = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.colSSettings = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemComboBox2 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.lstSEditor = new CB_ReportGenerator.Controls.SEditor();
+            this.lstSEditor = new CB_ReportGenerator.Controls.ListPrintItemEditor();
             this.popupMenuSAdd = new DevExpress.XtraBars.PopupMenu(this.components);
             this.lblStandard = new DevExpress.XtraEditors.LabelControl();
             this.lstType = new DevExpress.XtraEditors.ComboBoxEdit();

@@ -94,7 +94,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
         private DevExpress.XtraBars.BarButtonItem btnSAddQrCode;
         private DevExpress.XtraBars.BarButtonItem btnSAddPageOfDocument;
         private DevExpress.XtraBars.BarButtonItem btnSAddImageFromFile;
-        private CB_ReportGenerator.Controls.SEditor lstSEditor;
+        private CB_ReportGenerator.Controls.ListPrintItemEditor lstSEditor;
         private DevExpress.XtraEditors.PanelControl panelStandard;
         private DevExpress.XtraEditors.PanelControl panelPrintDocument;
         private DevExpress.XtraEditors.PanelControl panelList;
@@ -103,7 +103,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
         private DevExpress.XtraTab.XtraTabControl tabList;
         private DevExpress.XtraTab.XtraTabPage tabHeaderFooter;
         private DevExpress.XtraTab.XtraTabPage tabLines;
-        private CB_ReportGenerator.Controls.SEditor lstHEditor;
+        private CB_ReportGenerator.Controls.ListPrintItemEditor lstHEditor;
         private TreeList lstHeaderFooter;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn5;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn6;
@@ -111,7 +111,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn8;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox3;
         private LabelControl lblColumns;
-        private CB_ReportGenerator.Controls.SEditor lstCEditor;
+        private CB_ReportGenerator.Controls.ListPrintItemEditor lstCEditor;
         private PopupMenu popupMenuCAdd;
         private TreeList lstColumns;
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn9;
@@ -862,7 +862,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             this.panelList = new DevExpress.XtraEditors.PanelControl();
             this.tabList = new DevExpress.XtraTab.XtraTabControl();
             this.tabHeaderFooter = new DevExpress.XtraTab.XtraTabPage();
-            this.lstHEditor = new CB_ReportGenerator.Controls.SEditor();
+            this.lstHEditor = new CB_ReportGenerator.Controls.ListPrintItemEditor();
             this.lstHeaderFooter = new DevExpress.XtraTreeList.TreeList();
             this.treeListColumn5 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.treeListColumn6 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -902,7 +902,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             this.treeListColumn12 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemComboBox4 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.lblColumns = new DevExpress.XtraEditors.LabelControl();
-            this.lstCEditor = new CB_ReportGenerator.Controls.SEditor();
+            this.lstCEditor = new CB_ReportGenerator.Controls.ListPrintItemEditor();
             this.popupMenuCAdd = new DevExpress.XtraBars.PopupMenu(this.components);
             this.txtLines = new DevExpress.XtraEditors.SpinEdit();
             this.lstType = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -917,7 +917,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             this.colSValue = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.colSSettings = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemComboBox2 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.lstSEditor = new CB_ReportGenerator.Controls.SEditor();
+            this.lstSEditor = new CB_ReportGenerator.Controls.ListPrintItemEditor();
             this.popupMenuSAdd = new DevExpress.XtraBars.PopupMenu(this.components);
             this.lblStandard = new DevExpress.XtraEditors.LabelControl();
             this.colType = new DevExpress.XtraTreeList.Columns.TreeListColumn();

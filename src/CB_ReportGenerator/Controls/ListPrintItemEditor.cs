@@ -8,7 +8,7 @@ namespace CB_ReportGenerator.Controls
   /// <summary>
   /// Needs a tree with at least four columns: number, item, label and settings text.
   /// </summary>
-  internal class SEditor : ListEditor
+  internal class ListPrintItemEditor : ListEditor
   {
     internal override void UpdateNode(DevExpress.XtraTreeList.Nodes.TreeListNode node, IListEditorItem item)
     {
@@ -19,7 +19,7 @@ namespace CB_ReportGenerator.Controls
     /// <summary>
     /// Rebuilds duplicated items through the report settings' print item factory.
     /// </summary>
-    internal override IListEditorItem DeserializeExtractRule(GALRANIA.Common.Deserializer reader, System.Guid itemId)
+    internal override IListEditorItem DeserializeItem(GALRANIA.Common.Deserializer reader, System.Guid itemId)
     {
       return ReportSettings.DeserializeIListPrintItem(reader, itemId);
     }
