@@ -81,7 +81,7 @@ namespace CB_ReportGenerator.Tests
                 Assert.Equal(new[] { "A page of the document", "Code 128", "QR Code", "Text", "Image from a file" }, standard.EditorItems.Select(i => i.Label));
 
                 // The list report's header and columns; column items of the line's height follow it.
-                Get<ComboBoxEdit>(dialog, "lstType").SelectedIndex = 1;
+                Get<ComboBoxEdit>(dialog, "lstType").SelectedIndex = ReportSettings.ReportTypeList;
                 AddEach(Get<ListEditor>(dialog, "lstHEditor"));
                 SpinEdit lineHeight = Get<SpinEdit>(dialog, "txtLineHeight");
                 lineHeight.Value = 2;

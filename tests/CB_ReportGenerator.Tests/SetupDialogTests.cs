@@ -42,7 +42,7 @@ namespace CB_ReportGenerator.Tests
                 Assert.Equal("200", Get<ComboBoxEdit>(dialog, "lstResolution").Text);
 
                 // The index fields of the batch are in the document-name menu; a pick inserts its tag.
-                Get<ComboBoxEdit>(dialog, "lstType").SelectedIndex = 0;
+                Get<ComboBoxEdit>(dialog, "lstType").SelectedIndex = ReportSettings.ReportTypeStandard;
                 Assert.True(Get<Control>(dialog, "panelStandard").Visible);
                 TextEdit name = Get<TextEdit>(dialog, "txtDocumentName");
                 name.Text = "doc-";

@@ -321,7 +321,7 @@ namespace CB_ReportGenerator.Controls
                 {
                     using (SolidBrush brush = new SolidBrush(this.ColorZoomAreaBackground))
                         eventArgs.Graphics.FillRectangle(brush, zoomAreaRect);
-                    using (Pen pen = new Pen(this.ColorZoomAreaBorder, 1.0F))
+                    using (Pen pen = new Pen(this.ColorZoomAreaBorder, ZoomAreaBorderThickness))
                         eventArgs.Graphics.DrawRectangle(pen, zoomAreaRect);
                 }
             }

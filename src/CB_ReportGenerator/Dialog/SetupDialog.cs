@@ -156,7 +156,7 @@ namespace CB_ReportGenerator.Dialog
       // localized with the evaluator matching the saved type: batch naming for List, document
       // naming otherwise.
       lstType.SelectedIndex = settings.ReportType;
-            txtDocumentName.Text = 1 == settings.ReportType ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Localize(settings.DocumentName) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Localize(settings.DocumentName);
+            txtDocumentName.Text = ReportSettings.ReportTypeList == settings.ReportType ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Localize(settings.DocumentName) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Localize(settings.DocumentName);
             lstSEditor.EditorItems = settings.StandardItems;
 
 			txtLines.Value = settings.LineCount;
@@ -191,7 +191,7 @@ namespace CB_ReportGenerator.Dialog
         {
             get
             {
-                return 1 == lstType.SelectedIndex ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text.Trim()) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text.Trim());
+                return ReportSettings.ReportTypeList == lstType.SelectedIndex ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text.Trim()) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text.Trim());
             }
         }
 
@@ -466,7 +466,7 @@ namespace CB_ReportGenerator.Dialog
 		{
             // Index 2 shows the print-document panel and 1 the list panel; anything else shows the
             // standard panel. Hidden panels are also disabled, so their controls take no focus.
-            PanelControl active = 2 == lstType.SelectedIndex ? panelPrintDocument : (1 == lstType.SelectedIndex ? panelList : panelStandard);
+            PanelControl active = ReportSettings.ReportTypeDocument == lstType.SelectedIndex ? panelPrintDocument : (ReportSettings.ReportTypeList == lstType.SelectedIndex ? panelList : panelStandard);
             foreach (PanelControl panel in new PanelControl[] { panelStandard, panelList, panelPrintDocument })
 			{
 				panel.Enabled = panel.Visible = (panel == active);
@@ -475,8 +475,8 @@ namespace CB_ReportGenerator.Dialog
             UpdateSampleDocumentName();
             // Print document reports (index 2) cannot be previewed, test-printed or exported.
             // Preview and test print also need a current batch.
-            btnPreviewFrames.Enabled = btnPreview.Enabled = btnPrint.Enabled = (null != m_Batch) && !(2 == lstType.SelectedIndex);
-            chkExport.Enabled = !(2 == lstType.SelectedIndex);
+            btnPreviewFrames.Enabled = btnPreview.Enabled = btnPrint.Enabled = (null != m_Batch) && !(ReportSettings.ReportTypeDocument == lstType.SelectedIndex);
+            chkExport.Enabled = !(ReportSettings.ReportTypeDocument == lstType.SelectedIndex);
 			// Re-applies the export controls' enabled state, because chkExport.Enabled just
 			// changed. The handler does not use its sender.
 			chkExport_CheckedChanged(null, new EventArgs());
@@ -678,7 +678,7 @@ namespace CB_ReportGenerator.Dialog
         Save(settings);
 
         IBatch batch = TestBatch();
-        BatchExport export = new BatchExport(false, settings.PrinterName, settings.Landscape, settings.ExportResolution, batch, DateTime.Now, settings.PageBackground, frames, 1 == settings.ReportType, settings.StandardItems, settings.ListItems, settings.HeaderItems, settings.LineCount, settings.LineTopCm, settings.LineHeightCm);
+        BatchExport export = new BatchExport(false, settings.PrinterName, settings.Landscape, settings.ExportResolution, batch, DateTime.Now, settings.PageBackground, frames, ReportSettings.ReportTypeList == settings.ReportType, settings.StandardItems, settings.ListItems, settings.HeaderItems, settings.LineCount, settings.LineTopCm, settings.LineHeightCm);
         // Document indexes are 1-based.
         for (int i = 1; i <= batch.DocumentCount; ++i)
         {
@@ -736,7 +736,7 @@ namespace CB_ReportGenerator.Dialog
         {
             Batch testBatch = new Batch(m_Batch);
 
-            int unitCount = 1 == lstType.SelectedIndex ? (int)txtLines.Value : 1;
+            int unitCount = ReportSettings.ReportTypeList == lstType.SelectedIndex ? (int)txtLines.Value : 1;
             for (int i = 1; (i <= unitCount) && (i <= m_Batch.DocumentCount); ++i)
             {
                 testBatch.AppendDocument(m_Batch.GetDocument(i));
@@ -818,7 +818,7 @@ namespace CB_ReportGenerator.Dialog
             {
                 // Evaluates the pattern with fixed sample values ("Batch001", the setup start
                 // time, 12345, 456 and the index-field placeholders) to show an example name.
-                txtSampleDocumentName.Text = 1 == lstType.SelectedIndex ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Evaluate(CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text), "Batch001", m_SetupStart, m_IndexFieldValues) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Evaluate(CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues);
+                txtSampleDocumentName.Text = ReportSettings.ReportTypeList == lstType.SelectedIndex ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Evaluate(CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text), "Batch001", m_SetupStart, m_IndexFieldValues) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Evaluate(CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues);
                 // A '<' left in the result, or a thrown exception, marks the pattern in red.
                 // Otherwise the normal text colour is borrowed from another editor.
                 txtDocumentName.Properties.Appearance.ForeColor = txtSampleDocumentName.Text.Contains("<") ? System.Drawing.Color.Red : lstOrientation.Properties.Appearance.ForeColor;
@@ -841,7 +841,7 @@ namespace CB_ReportGenerator.Dialog
             location.Offset(tabSettings.Location);
             // Offers the placeholder menu that matches the report type, following the same rule as
             // DocumentName.
-            if (1 == lstType.SelectedIndex)
+            if (ReportSettings.ReportTypeList == lstType.SelectedIndex)
             {
                 popupMenuBatchDocumentName.ShowPopup(PointToScreen(location));
             }

@@ -166,7 +166,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             lstType.SelectedIndex = settings.ReportType;
             // The stored name is localized with the same evaluator choice as DocumentName, so a
             // name stays the same after a Display and Save round trip.
-            txtDocumentName.Text = 1 == settings.ReportType ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Localize(settings.DocumentName) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Localize(settings.DocumentName);
+            txtDocumentName.Text = CB_ReportGenerator.ReportSettings.ReportTypeList == settings.ReportType ? CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Localize(settings.DocumentName) : CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Localize(settings.DocumentName);
             lstSEditor.EditorItems = settings.StandardItems;
             txtLines.Value = settings.LineCount;
             txtLineTop.Value = GALRANIA.Common.Utilities.CmToLocal(settings.LineTopCm);
@@ -198,7 +198,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
                 // The name is normalized by the evaluator that matches the report type: index 1
                 // (List) uses the batch form and every other type uses the per-document form.
                 // Normalize may throw, and btnOK_Click relies on that to reject a name.
-                return 1 != lstType.SelectedIndex ? CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text.Trim()) : CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text.Trim());
+                return CB_ReportGenerator.ReportSettings.ReportTypeList != lstType.SelectedIndex ? CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text.Trim()) : CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text.Trim());
             }
         }
 
@@ -436,7 +436,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
         {
             // Type index 0 is Standard, 1 is List and 2 is Print document, in the order of the
             // lstType items.
-            PanelControl showPanel = 2 == lstType.SelectedIndex ? panelPrintDocument : (1 == lstType.SelectedIndex ? panelList : panelStandard);
+            PanelControl showPanel = CB_ReportGenerator.ReportSettings.ReportTypeDocument == lstType.SelectedIndex ? panelPrintDocument : (CB_ReportGenerator.ReportSettings.ReportTypeList == lstType.SelectedIndex ? panelList : panelStandard);
             foreach (PanelControl panel in new PanelControl[] { panelStandard, panelList, panelPrintDocument })
             {
                 Control c = panel;
@@ -445,8 +445,8 @@ namespace CB_ReportGenerator_3._3.Dialogs
             UpdateSampleDocumentName();
             // The Print document type cannot be previewed, test printed or exported, and the test
             // buttons also need a current batch.
-            btnPreviewFrames.Enabled = btnPreview.Enabled = btnPrint.Enabled = null != m_Batch && !(2 == lstType.SelectedIndex);
-            chkExport.Enabled = !(2 == lstType.SelectedIndex);
+            btnPreviewFrames.Enabled = btnPreview.Enabled = btnPrint.Enabled = null != m_Batch && !(CB_ReportGenerator.ReportSettings.ReportTypeDocument == lstType.SelectedIndex);
+            chkExport.Enabled = !(CB_ReportGenerator.ReportSettings.ReportTypeDocument == lstType.SelectedIndex);
             // This is called directly so the export controls follow chkExport.Enabled as well as
             // Checked.
             chkExport_CheckedChanged(null, new EventArgs());
@@ -647,7 +647,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
                 Save(settings);
                 var test = TestBatch();
                 var export = new CB_ReportGenerator.BatchExport(false, settings.PrinterName, settings.Landscape, settings.ExportResolution,
-                    test, DateTime.Now, settings.PageBackground, frames, 1 == settings.ReportType, settings.StandardItems, settings.ListItems, settings.HeaderItems, settings.LineCount, settings.LineTopCm, settings.LineHeightCm);
+                    test, DateTime.Now, settings.PageBackground, frames, CB_ReportGenerator.ReportSettings.ReportTypeList == settings.ReportType, settings.StandardItems, settings.ListItems, settings.HeaderItems, settings.LineCount, settings.LineTopCm, settings.LineHeightCm);
                 // Document numbers are 1-based here.
                 for (int i = 1; i <= test.DocumentCount; ++i)
                 {
@@ -699,7 +699,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             // A List report takes up to the lines-per-page count of documents and other types take
             // one, always capped by the batch size. For example, 5 lines with a batch of 3 gives 3
             // documents.
-            var max = (1 == lstType.SelectedIndex ? (int)(txtLines.Value) : 1);
+            var max = (CB_ReportGenerator.ReportSettings.ReportTypeList == lstType.SelectedIndex ? (int)(txtLines.Value) : 1);
             for (int i = 1; i <= max && i <= m_Batch.DocumentCount; ++i)
             {
                 test.AppendDocument(m_Batch.GetDocument(i));
@@ -781,7 +781,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             {
                 // The sample name uses fixed sample values, "Batch001" and the numbers 12345 and
                 // 456, with index fields shown as "@label".
-                txtSampleDocumentName.Text = 1 == lstType.SelectedIndex ?
+                txtSampleDocumentName.Text = CB_ReportGenerator.ReportSettings.ReportTypeList == lstType.SelectedIndex ?
                 CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Evaluate(CB_ReportGenerator.EvaluateBatchDocumentName.Instance.Normalize(txtDocumentName.Text), "Batch001", m_SetupStart, m_IndexFieldValues) :
                 CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Evaluate(CB_ReportGenerator.EvaluateDocumentDocumentName.Instance.Normalize(txtDocumentName.Text), "Batch001", m_SetupStart, 12345, 456, m_IndexFieldValues);
                 // A "<" in the result marks the name red, and so does any exception from Normalize
@@ -804,7 +804,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             location.Offset(tabReport.Location);
             location.Offset(grpReportLayout.Location);
             location.Offset(tabSettings.Location);
-            if (1 == lstType.SelectedIndex)
+            if (CB_ReportGenerator.ReportSettings.ReportTypeList == lstType.SelectedIndex)
             {
                 popupMenuBatchDocumentName.ShowPopup(PointToScreen(location));
             }
