@@ -246,9 +246,8 @@ namespace CB_ReportGenerator
             for (int i = 0; i < columnSettings.Length; ++i)
             {
                 Column col = new Column(reader);
-                Column.ColumnType columnType = col.ColType;
 
-                switch (columnType)
+                switch (col.ColType)
                 {
                     case Column.ColumnType.BarCodeCode128:
                         CB_ReportGenerator.Lists.BarCode.Code128Settings code128Setting = new CB_ReportGenerator.Lists.BarCode.Code128Settings();

@@ -336,8 +336,8 @@ namespace CB_ReportGenerator.Controls {
 
         private void OnMouseWheel(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (Enabled) {
-                Zoom(e.Delta > 0 ? ((int[])new int[] { 1, 3, 5, 7, 9 })[m_ScrollWheelStep] :
-                  -((int[])new int[] { 1, 3, 5, 7, 9 })[m_ScrollWheelStep]);
+                Zoom(e.Delta > 0 ? new int[] { 1, 3, 5, 7, 9 }[m_ScrollWheelStep] :
+                  -new int[] { 1, 3, 5, 7, 9 }[m_ScrollWheelStep]);
             }
         }
 

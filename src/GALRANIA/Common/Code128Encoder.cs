@@ -23,9 +23,9 @@ namespace GALRANIA.Common
 			ControlCode[] encodedValues = Codes(value);
 
 			// Determine the bar length
-			float pxPerInch = FontSize * Resolution / 72;
-			// At the default 8 pt and 600 dpi, pxPerInch is 66.7, so each module is 6 px wide.
-			int barWidth = (int)(pxPerInch / 10);
+			float fontSizePx = FontSize * Resolution / 72;
+			// At the default 8 pt and 600 dpi, fontSizePx is 66.7, so each module is 6 px wide.
+			int barWidth = (int)(fontSizePx / 10);
 			if (0 == barWidth) barWidth = 1;
 			// Each symbol is 11 modules wide and the stop symbol 13; the count minus start,
 			// checksum and stop gives 11*(n-3), plus 11+11+13 = 35 for those three. Example: "AB"
@@ -36,7 +36,7 @@ namespace GALRANIA.Common
 
 			int textHeight = imageHeight;
 			// The text band is about 1.2 times the font size in pixels, below the bars.
-			if (PrintText) textHeight += (int)(pxPerInch * 1.2f);
+			if (PrintText) textHeight += (int)(fontSizePx * 1.2f);
 
 			int quietWidth = AddQuietZone ? QuietWidth : 0;
 			imageWitdh += 2 * barWidth * quietWidth;
@@ -67,16 +67,14 @@ namespace GALRANIA.Common
 
 				if (PrintText)
 				{
-					string text = value;
-
 					using (StringFormat sf = new StringFormat
 					{
 						Alignment = StringAlignment.Center,
 						LineAlignment = StringAlignment.Center
 					})
-					using (Font font = new Font("Arial", (float)FontSize))
+					using (Font font = new Font("Arial", FontSize))
 						graphics.DrawString(
-							text, font, Brushes.Black, new RectangleF(0, imageHeight + (textHeight - imageHeight) / 15, imageWitdh, (textHeight - imageHeight)), sf);
+							value, font, Brushes.Black, new RectangleF(0, imageHeight + (textHeight - imageHeight) / 15, imageWitdh, (textHeight - imageHeight)), sf);
 				}
 			}
 

@@ -71,7 +71,7 @@ namespace GALRANIA.Common
 
 		internal void Write(string value)
 		{
-			WriteLine((string)value);
+			WriteLine(value);
 		}
 
 		#endregion

@@ -33,7 +33,7 @@ namespace CB_ReportGenerator.Lists.BarCode
         {
             // Only version 0 exists; any other value stops loading rather than misreading the
             // stream.
-            if (reader.ReadInt32() != (int)0)
+            if (reader.ReadInt32() != 0)
                 throw new System.Exception("Deserialization: Unexpected version.");
             Code128Settings r = new Code128Settings();
             // Fields are read in the same order Serialize writes them: version, print item, then
@@ -46,7 +46,7 @@ namespace CB_ReportGenerator.Lists.BarCode
         public void Serialize(Serializer writer)
         {
             // Raise this and branch in Deserialize when the stored layout changes.
-            writer.Write((int)0); // Version
+            writer.Write(0); // Version
             PrintItem.Serialize(writer);
             writer.WritePath(Text);
         }
@@ -80,7 +80,7 @@ namespace CB_ReportGenerator.Lists.BarCode
                 // Loads the list's field names so Localize can show them instead of raw
                 // references.
                 evaluateText.UpdateMenu(null, null, listsSetupParameters.IndexFieldNames);
-                s += ' ' + evaluateText.Localize(Text); ;
+                s += ' ' + evaluateText.Localize(Text);
             }
             catch (System.Exception)
             {

@@ -78,13 +78,13 @@ namespace CB_ReportGenerator.Lists.Page
 		{
 			// Format version tag; Deserialize accepts only 0 and throws on anything else, so a
 			// layout change needs a new number and a matching branch there.
-			writer.Write((int)0);  // version
+			writer.Write(0);  // version
 
 			PrintItem.Serialize(writer);
 
-			writer.Write((float)BorderCm);
+			writer.Write(BorderCm);
 			writer.Write((int)Alignment);
-			writer.Write((int)PageNumber);
+			writer.Write(PageNumber);
 		}
 
 		/// <summary>Return short string representation of settings</summary>

@@ -76,7 +76,7 @@ namespace CB_ReportGenerator.Lists.Page
       // right. So Right (1) selects index 2 and Center (2) selects index 1. Save reverses this
       // mapping.
       this.lstAlignment.SelectedIndex = new int[] { 0, 2, 1 }[(int)settings.Alignment];
-      this.txtPageNumber.Value = (decimal)settings.PageNumber;
+      this.txtPageNumber.Value = settings.PageNumber;
     }
 
     /// <summary>
@@ -241,7 +241,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.txtBottom.Properties.BeginInit();
       this.txtRight.Properties.BeginInit();
       this.SuspendLayout();
-      this.txtBlackBorder.EditValue = (object)new decimal(new int[4] { 9999, 0, 0, 196608 });
+      this.txtBlackBorder.EditValue = new decimal(new int[4] { 9999, 0, 0, 196608 });
       this.txtBlackBorder.Location = new System.Drawing.Point(100, 166);
       this.txtBlackBorder.Name = "txtBlackBorder";
       this.txtBlackBorder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -265,7 +265,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblBlackBorderUnit.Size = new System.Drawing.Size(13, 13);
       this.lblBlackBorderUnit.TabIndex = 26;
       this.lblBlackBorderUnit.Text = "cm";
-      this.txtPageNumber.EditValue = (object)new decimal(new int[4] { 1, 0, 0, 0 });
+      this.txtPageNumber.EditValue = new decimal(new int[4] { 1, 0, 0, 0 });
       this.txtPageNumber.Location = new System.Drawing.Point(100, 13);
       this.txtPageNumber.Name = "txtPageNumber";
       this.txtPageNumber.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -287,7 +287,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblTopUnit.Size = new System.Drawing.Size(13, 13);
       this.lblTopUnit.TabIndex = 12;
       this.lblTopUnit.Text = "cm";
-      this.txtTop.EditValue = (object)new decimal(new int[4] { 999, 0, 0, 131072 });
+      this.txtTop.EditValue = new decimal(new int[4] { 999, 0, 0, 131072 });
       this.txtTop.Location = new System.Drawing.Point(362, 62);
       this.txtTop.Name = "txtTop";
       this.txtTop.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -319,7 +319,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblLeftUnit.Size = new System.Drawing.Size(13, 13);
       this.lblLeftUnit.TabIndex = 6;
       this.lblLeftUnit.Text = "cm";
-      this.txtLeft.EditValue = (object)new decimal(new int[4] { 999, 0, 0, 131072 });
+      this.txtLeft.EditValue = new decimal(new int[4] { 999, 0, 0, 131072 });
       this.txtLeft.Location = new System.Drawing.Point(362, 36);
       this.txtLeft.Name = "txtLeft";
       this.txtLeft.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -341,12 +341,12 @@ namespace CB_ReportGenerator.Lists.Page
       this.radLocation.Properties.Columns = 3;
       this.radLocation.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[6]
       {
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "↖"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "↙"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "↑"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "↓"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "↗"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "↘")
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "↖"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "↙"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "↑"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "↓"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "↗"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "↘")
       });
       this.radLocation.Size = new System.Drawing.Size(180, 60);
       this.radLocation.TabIndex = 3;
@@ -380,7 +380,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblWidthUnit.Size = new System.Drawing.Size(13, 13);
       this.lblWidthUnit.TabIndex = 18;
       this.lblWidthUnit.Text = "cm";
-      this.txtWidth.EditValue = (object)new decimal(new int[4] { 999, 0, 0, 131072 });
+      this.txtWidth.EditValue = new decimal(new int[4] { 999, 0, 0, 131072 });
       this.txtWidth.Location = new System.Drawing.Point(362, 88);
       this.txtWidth.Name = "txtWidth";
       this.txtWidth.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -404,7 +404,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblHeightUnit.Size = new System.Drawing.Size(13, 13);
       this.lblHeightUnit.TabIndex = 21;
       this.lblHeightUnit.Text = "cm";
-      this.txtHeight.EditValue = (object)new decimal(new int[4] { 999, 0, 0, 131072 });
+      this.txtHeight.EditValue = new decimal(new int[4] { 999, 0, 0, 131072 });
       this.txtHeight.Location = new System.Drawing.Point(362, 114);
       this.txtHeight.Name = "txtHeight";
       this.txtHeight.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
@@ -429,9 +429,9 @@ namespace CB_ReportGenerator.Lists.Page
       this.lstAlignment.Properties.Columns = 3;
       this.lstAlignment.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[3]
       {
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "ǀ≡  ǀ"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "ǀ ≡ ǀ"),
-        new DevExpress.XtraEditors.Controls.RadioGroupItem((object) null, "ǀ  ≡ǀ")
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "ǀ≡  ǀ"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "ǀ ≡ ǀ"),
+        new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "ǀ  ≡ǀ")
       });
       this.lstAlignment.Size = new System.Drawing.Size(180, 31);
       this.lstAlignment.TabIndex = 23;
@@ -456,7 +456,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblRightUnit.TabIndex = 9;
       this.lblRightUnit.Text = "cm";
       this.lblRightUnit.Visible = false;
-      this.txtBottom.EditValue = (object)new decimal(new int[4] { 999, 0, 0, 131072 });
+      this.txtBottom.EditValue = new decimal(new int[4] { 999, 0, 0, 131072 });
       this.txtBottom.Enabled = false;
       this.txtBottom.Location = new System.Drawing.Point(362, 62);
       this.txtBottom.Name = "txtBottom";
@@ -470,7 +470,7 @@ namespace CB_ReportGenerator.Lists.Page
       this.txtBottom.Size = new System.Drawing.Size(55, 20);
       this.txtBottom.TabIndex = 14;
       this.txtBottom.Visible = false;
-      this.txtRight.EditValue = (object)new decimal(new int[4] { 999, 0, 0, 131072 });
+      this.txtRight.EditValue = new decimal(new int[4] { 999, 0, 0, 131072 });
       this.txtRight.Enabled = false;
       this.txtRight.Location = new System.Drawing.Point(362, 36);
       this.txtRight.Name = "txtRight";
@@ -496,41 +496,41 @@ namespace CB_ReportGenerator.Lists.Page
       this.lblSize.Size = new System.Drawing.Size(19, 13);
       this.lblSize.TabIndex = 59;
       this.lblSize.Text = "Size";
-      this.AcceptButton = (IButtonControl)this.btnOK;
+      this.AcceptButton = this.btnOK;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
-      this.CancelButton = (IButtonControl)this.btnCancel;
+      this.CancelButton = this.btnCancel;
       this.ClientSize = new System.Drawing.Size(449, 234);
-      this.Controls.Add((Control)this.lblSize);
-      this.Controls.Add((Control)this.lblHeight);
-      this.Controls.Add((Control)this.lblHeightUnit);
-      this.Controls.Add((Control)this.lblTopUnit);
-      this.Controls.Add((Control)this.txtHeight);
-      this.Controls.Add((Control)this.lblLeft);
-      this.Controls.Add((Control)this.lblLocation);
-      this.Controls.Add((Control)this.lblLeftUnit);
-      this.Controls.Add((Control)this.txtTop);
-      this.Controls.Add((Control)this.txtLeft);
-      this.Controls.Add((Control)this.lblWidth);
-      this.Controls.Add((Control)this.lblWidthUnit);
-      this.Controls.Add((Control)this.txtWidth);
-      this.Controls.Add((Control)this.btnCancel);
-      this.Controls.Add((Control)this.btnOK);
-      this.Controls.Add((Control)this.lblTop);
-      this.Controls.Add((Control)this.lblAlignment);
-      this.Controls.Add((Control)this.txtBlackBorder);
-      this.Controls.Add((Control)this.lblBlackBorder);
-      this.Controls.Add((Control)this.lblBlackBorderUnit);
-      this.Controls.Add((Control)this.txtPageNumber);
-      this.Controls.Add((Control)this.lblPageNumber);
-      this.Controls.Add((Control)this.radLocation);
-      this.Controls.Add((Control)this.lstAlignment);
-      this.Controls.Add((Control)this.lblBottomUnit);
-      this.Controls.Add((Control)this.lblRight);
-      this.Controls.Add((Control)this.lblRightUnit);
-      this.Controls.Add((Control)this.txtBottom);
-      this.Controls.Add((Control)this.txtRight);
-      this.Controls.Add((Control)this.lblBottom);
+      this.Controls.Add(this.lblSize);
+      this.Controls.Add(this.lblHeight);
+      this.Controls.Add(this.lblHeightUnit);
+      this.Controls.Add(this.lblTopUnit);
+      this.Controls.Add(this.txtHeight);
+      this.Controls.Add(this.lblLeft);
+      this.Controls.Add(this.lblLocation);
+      this.Controls.Add(this.lblLeftUnit);
+      this.Controls.Add(this.txtTop);
+      this.Controls.Add(this.txtLeft);
+      this.Controls.Add(this.lblWidth);
+      this.Controls.Add(this.lblWidthUnit);
+      this.Controls.Add(this.txtWidth);
+      this.Controls.Add(this.btnCancel);
+      this.Controls.Add(this.btnOK);
+      this.Controls.Add(this.lblTop);
+      this.Controls.Add(this.lblAlignment);
+      this.Controls.Add(this.txtBlackBorder);
+      this.Controls.Add(this.lblBlackBorder);
+      this.Controls.Add(this.lblBlackBorderUnit);
+      this.Controls.Add(this.txtPageNumber);
+      this.Controls.Add(this.lblPageNumber);
+      this.Controls.Add(this.radLocation);
+      this.Controls.Add(this.lstAlignment);
+      this.Controls.Add(this.lblBottomUnit);
+      this.Controls.Add(this.lblRight);
+      this.Controls.Add(this.lblRightUnit);
+      this.Controls.Add(this.txtBottom);
+      this.Controls.Add(this.txtRight);
+      this.Controls.Add(this.lblBottom);
       this.FormBorderStyle = FormBorderStyle.FixedDialog;
       this.IconOptions.ShowIcon = false;
       this.MaximizeBox = false;

@@ -106,7 +106,7 @@ namespace CB_ReportGenerator.Lists.Text
                 }
                 // Called with no menu and no handler so the evaluator only takes up the current
                 // index field names before Localize expands the text.
-                ev.UpdateMenu((PopupMenu)null, (ItemClickEventHandler)null, p.IndexFieldNames);
+                ev.UpdateMenu(null, null, p.IndexFieldNames);
                 sizeString = sizeString + " " + ev.Localize(Text);
             }
             catch (Exception) { }

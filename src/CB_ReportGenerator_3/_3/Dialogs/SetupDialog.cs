@@ -250,8 +250,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             // by lstType_SelectedIndexChanged. The height fills the report group below
             // panelStandard's top, less 1 pixel.
             panelList.Location = panelPrintDocument.Location = panelStandard.Location;
-            PanelControl panel = panelStandard, panelListBox = panelList, panelPrint = panelPrintDocument;
-            panelPrint.Size = panelListBox.Size = panel.Size = new Size(panelStandard.Width, grpReportLayout.Height - panelStandard.Top - 1);
+            panelPrintDocument.Size = panelList.Size = panelStandard.Size = new Size(panelStandard.Width, grpReportLayout.Height - panelStandard.Top - 1);
             m_Exporters = exporters;
             m_Job = job;
             m_Batch = null;
@@ -439,8 +438,7 @@ namespace CB_ReportGenerator_3._3.Dialogs
             PanelControl showPanel = CB_ReportGenerator.ReportSettings.ReportTypeDocument == lstType.SelectedIndex ? panelPrintDocument : (CB_ReportGenerator.ReportSettings.ReportTypeList == lstType.SelectedIndex ? panelList : panelStandard);
             foreach (PanelControl panel in new PanelControl[] { panelStandard, panelList, panelPrintDocument })
             {
-                Control c = panel;
-                panel.Enabled = panel.Visible = (c == showPanel);
+                panel.Enabled = panel.Visible = (panel == showPanel);
             }
             UpdateSampleDocumentName();
             // The Print document type cannot be previewed, test printed or exported, and the test
