@@ -306,13 +306,13 @@ namespace CB_ReportGenerator
 
         private static CB_ReportGenerator.Lists.IListPrintItem[] DeserializeIListPrintItems(Deserializer reader)
         {
-            CB_ReportGenerator.Lists.IListPrintItem[] IListPrintItems = new CB_ReportGenerator.Lists.IListPrintItem[reader.ReadInt32()];
-            for (int i = 0; i < IListPrintItems.Length; ++i)
+            CB_ReportGenerator.Lists.IListPrintItem[] items = new CB_ReportGenerator.Lists.IListPrintItem[reader.ReadInt32()];
+            for (int i = 0; i < items.Length; ++i)
             {
                 // Each item is stored as its type GUID followed by its own data.
-                IListPrintItems[i] = DeserializeIListPrintItem(reader, reader.ReadGuid()); ;
+                items[i] = DeserializeIListPrintItem(reader, reader.ReadGuid());
             }
-            return IListPrintItems;
+            return items;
         }
 
         internal static CB_ReportGenerator.Lists.IListPrintItem DeserializeIListPrintItem(Deserializer reader, Guid itemId)
@@ -350,13 +350,13 @@ namespace CB_ReportGenerator
             writer.Write(PageBackground);
             writer.Write(ReportType);
             writer.Write(DocumentName);
-            SerializeIListPrintItem(writer, StandardItems);
+            SerializeIListPrintItems(writer, StandardItems);
 
             writer.Write(LineCount);
             writer.Write(LineTopCm);
             writer.Write(LineHeightCm);
-            SerializeIListPrintItem(writer, ListItems);
-            SerializeIListPrintItem(writer, HeaderItems);
+            SerializeIListPrintItems(writer, ListItems);
+            SerializeIListPrintItems(writer, HeaderItems);
             writer.Write(PrintFit);
             writer.Write(PrintMarginCm);
 
@@ -370,7 +370,7 @@ namespace CB_ReportGenerator
         /// <summary>
         /// Null entries are not allowed here; TypeId would throw on them.
         /// </summary>
-        void SerializeIListPrintItem(Serializer writer, CB_ReportGenerator.Lists.IListPrintItem[] itemsSettings)
+        void SerializeIListPrintItems(Serializer writer, CB_ReportGenerator.Lists.IListPrintItem[] itemsSettings)
         {
             writer.Write(itemsSettings.Length);
             foreach (CB_ReportGenerator.Lists.IListPrintItem itemSettings in itemsSettings)

@@ -9,10 +9,7 @@ namespace CB_ReportGenerator.Lists
         {
             Standard,
             Header,
-            Column,
-            // Older names of Standard, still used by the bar code items.
-            Normal = Standard,
-            Workflow = Standard
+            Column
         }
 
         /// <summary>

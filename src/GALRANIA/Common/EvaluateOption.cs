@@ -9,7 +9,7 @@ namespace GALRANIA.Common
 	{
 		//--- Methods -------------------------------------------------------------
 
-		internal EvaluateOption(string menu, string subMenu, string text, string value, string help, string tag, bool id)
+		internal EvaluateOption(string menu, string subMenu, string text, string value, string help, string tag, bool inMenu)
 		{
 			Menu = menu;
 			this.SubMenu = subMenu;
@@ -17,8 +17,8 @@ namespace GALRANIA.Common
 			Value = value;
 			Help = help;
 			Tag = tag;
-			// Id is 0 when flagged and -1 otherwise.
-			Id = id ? 0 : -1;
+			// Id is 0 for a menu entry and -1 otherwise.
+			Id = inMenu ? 0 : -1;
 
 			this.ShowValue = String.Empty;
 		}
@@ -35,14 +35,14 @@ namespace GALRANIA.Common
 			this.ShowValue = option.ShowValue;
 		}
 
-		internal string Caption(int firstIndexFieldId, List<string> indexFieldValues)
+		internal string Caption(int firstIndexFieldId, List<string> indexFieldNames)
 		{
 			if (this.Tag.StartsWith("<IndexValue"))
 			{
 				// Ids past the supplied values give an empty caption rather than falling back to
 				// Text.
-				if (firstIndexFieldId + indexFieldValues.Count <= this.Id) return String.Empty;
-				string value = Utilities.GetValue(indexFieldValues, this.Id - firstIndexFieldId);
+				if (firstIndexFieldId + indexFieldNames.Count <= this.Id) return String.Empty;
+				string value = Utilities.GetValue(indexFieldNames, this.Id - firstIndexFieldId);
 				if (!String.IsNullOrEmpty(value)) return value;
 			}
 			return this.Text;

@@ -16,21 +16,21 @@ namespace GALRANIA.Common
 		internal static Cursor CreateCursor(Bitmap image)
 		{
 			IntPtr ptr = image.GetHicon();
-			IconInfo tmp;
-			tmp = new IconInfo();
-			GetIconInfo(ptr, ref tmp);
-			tmp.fIcon = false;
-			tmp.xHotspot = image.Width * 3 / 8;
-			tmp.yHotspot = image.Height * 3 / 8;
-			Cursor cursor = new Cursor(CreateIconIndirect(ref tmp));
+			IconInfo iconInfo;
+			iconInfo = new IconInfo();
+			GetIconInfo(ptr, ref iconInfo);
+			iconInfo.fIcon = false;
+			iconInfo.xHotspot = image.Width * 3 / 8;
+			iconInfo.yHotspot = image.Height * 3 / 8;
+			Cursor cursor = new Cursor(CreateIconIndirect(ref iconInfo));
 			DestroyIcon(ptr);
-			if (IntPtr.Zero != tmp.hbmMask)
+			if (IntPtr.Zero != iconInfo.hbmMask)
 			{
-				DeleteObject(tmp.hbmMask);
+				DeleteObject(iconInfo.hbmMask);
 			}
-			if (IntPtr.Zero != tmp.hbmColor)
+			if (IntPtr.Zero != iconInfo.hbmColor)
 			{
-				DeleteObject(tmp.hbmColor);
+				DeleteObject(iconInfo.hbmColor);
 			}
 			return cursor;
 		}

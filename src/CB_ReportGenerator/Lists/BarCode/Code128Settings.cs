@@ -69,9 +69,9 @@ namespace CB_ReportGenerator.Lists.BarCode
             {
                 ListsSetupParameters listsSetupParameters = (ListsSetupParameters)parameters;
                 EvaluateText evaluateText;
-                // Header and line lists resolve fields with their own evaluators; Normal uses the
+                // Header and line lists resolve fields with their own evaluators; Standard uses the
                 // report one.
-                if (listsSetupParameters.TypeOfList == ListsSetupParameters.ListType.Normal)
+                if (listsSetupParameters.TypeOfList == ListsSetupParameters.ListType.Standard)
                     evaluateText = EvaluateReport.Instance;
                 else if (listsSetupParameters.TypeOfList == ListsSetupParameters.ListType.Header)
                     evaluateText = EvaluateReportHeader.Instance;

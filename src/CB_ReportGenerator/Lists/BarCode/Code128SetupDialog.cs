@@ -74,7 +74,7 @@ namespace CB_ReportGenerator.Lists.BarCode
 			// txtHeight
 			txtHeight.Value = settings.PrintItem.HeightCm.CmToLocal();
 			// txtText
-			txtText.Text = ListsSetupParameters.ListType.Normal == m_Parameters.TypeOfList ? EvaluateReport.Instance.Localize(settings.Text) :
+			txtText.Text = ListsSetupParameters.ListType.Standard == m_Parameters.TypeOfList ? EvaluateReport.Instance.Localize(settings.Text) :
 				ListsSetupParameters.ListType.Header == m_Parameters.TypeOfList ? EvaluateReportHeader.Instance.Localize(settings.Text) :
 				EvaluateReportLine.Instance.Localize(settings.Text);
 		}
@@ -132,7 +132,7 @@ namespace CB_ReportGenerator.Lists.BarCode
 		/// <summary>
 		/// Text is trimmed before normalizing, so leading and trailing spaces are never stored.
 		/// </summary>
-		private string EvaluatedText => ListsSetupParameters.ListType.Normal == m_Parameters.TypeOfList ? EvaluateReport.Instance.Normalize(txtText.Text.Trim()) :
+		private string EvaluatedText => ListsSetupParameters.ListType.Standard == m_Parameters.TypeOfList ? EvaluateReport.Instance.Normalize(txtText.Text.Trim()) :
 			ListsSetupParameters.ListType.Header == m_Parameters.TypeOfList ? EvaluateReportHeader.Instance.Normalize(txtText.Text.Trim()) :
 			EvaluateReportLine.Instance.Normalize(txtText.Text.Trim());
 
@@ -148,7 +148,7 @@ namespace CB_ReportGenerator.Lists.BarCode
 			// populated while the form is still being built.
 			barManagerForPopupMenu.ForceLinkCreate();
 			// popupMenuText
-			if (ListsSetupParameters.ListType.Normal == m_Parameters.TypeOfList)
+			if (ListsSetupParameters.ListType.Standard == m_Parameters.TypeOfList)
 				EvaluateReport.Instance.UpdateMenu(popupMenuText, popupMenuText_ItemClick, parameters.IndexFieldNames);
 			else if (ListsSetupParameters.ListType.Header == m_Parameters.TypeOfList)
 				EvaluateReportHeader.Instance.UpdateMenu(popupMenuText, popupMenuText_ItemClick, parameters.IndexFieldNames);
@@ -266,7 +266,7 @@ namespace CB_ReportGenerator.Lists.BarCode
 			{
 				// The sample uses fixed dummy batch values. A template that fails to normalize or
 				// evaluate turns the text red and clears the sample, and no exception propagates.
-				txtSampleText.Text = ListsSetupParameters.ListType.Normal == m_Parameters.TypeOfList ? EvaluateReport.Instance.Evaluate(EvaluateReport.Instance.Normalize(txtText.Text.Trim()), "Batch001", 13579, m_Parameters.ExportStart, 1, 6, m_Parameters.IndexFieldNames.ToArray(), "Original File Name") :
+				txtSampleText.Text = ListsSetupParameters.ListType.Standard == m_Parameters.TypeOfList ? EvaluateReport.Instance.Evaluate(EvaluateReport.Instance.Normalize(txtText.Text.Trim()), "Batch001", 13579, m_Parameters.ExportStart, 1, 6, m_Parameters.IndexFieldNames.ToArray(), "Original File Name") :
 					ListsSetupParameters.ListType.Header == m_Parameters.TypeOfList ? EvaluateReportHeader.Instance.Evaluate(EvaluateReportHeader.Instance.Normalize(txtText.Text.Trim()), "Batch001", 13579, m_Parameters.ExportStart, m_Parameters.IndexFieldNames.ToArray(), 8, 1, 2) :
 					EvaluateReportLine.Instance.Evaluate(EvaluateReportLine.Instance.Normalize(txtText.Text.Trim()), "Batch001", m_Parameters.ExportStart, 1, 6, m_Parameters.IndexFieldNames.ToArray(), 4, 8, 1, 2, "Original File Name");
 				// The valid colour is borrowed from lblText so that it follows the current skin

@@ -6,7 +6,7 @@ namespace CB_ReportGenerator.Lists.BarCode
 {
 	class QrCodeSettings : IListPrintItem, IListEditorItem, ISerializable
 	{
-		#region Privates
+		#region Data
 
 		public ListPrintItem PrintItem;
 		public System.Windows.Forms.HorizontalAlignment Alignment;
@@ -70,9 +70,9 @@ namespace CB_ReportGenerator.Lists.BarCode
 			{
 			    ListsSetupParameters ls = (ListsSetupParameters)parameters;
 			    GALRANIA.Common.EvaluateText et;
-			    // The evaluator is chosen by list type: workflow and header lists have their own,
+			    // The evaluator is chosen by list type: standard and header lists have their own,
 			    // and every other type uses the line evaluator.
-			    if(ls.TypeOfList == ListsSetupParameters.ListType.Workflow)
+			    if(ls.TypeOfList == ListsSetupParameters.ListType.Standard)
 			        et = EvaluateReport.Instance;
 			    else if(ls.TypeOfList == ListsSetupParameters.ListType.Header)
 			        et = EvaluateReportHeader.Instance;

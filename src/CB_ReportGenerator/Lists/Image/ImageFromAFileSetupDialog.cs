@@ -206,7 +206,7 @@ namespace CB_ReportGenerator.Lists.Image
             // pick which of each pair is shown.
             bool showTop = (TextLocation == TextLocation.TopLeft || TextLocation.TopCenter == TextLocation ||
                             TextLocation.TopRight == TextLocation);
-            bool showBottom = (TextLocation == TextLocation.TopLeft || TextLocation.BottomLeft == TextLocation);
+            bool showLeft = (TextLocation == TextLocation.TopLeft || TextLocation.BottomLeft == TextLocation);
             bool showRight = (TextLocation.TopRight == TextLocation || TextLocation.BottomRight == TextLocation);
 
             foreach (Control control in new Control[] { lblTop, txtTop, lblTopUnit })
@@ -221,10 +221,10 @@ namespace CB_ReportGenerator.Lists.Image
 
             foreach (Control control in new Control[] { lblLeft, txtLeft, lblLeftUnit })
             {
-                control.Enabled = showBottom;
+                control.Enabled = showLeft;
                 // Left stays visible whenever Right is hidden. That keeps the shared spot filled,
                 // even where the Left box is disabled.
-                control.Visible = showBottom | !showRight;
+                control.Visible = showLeft | !showRight;
             }
 
             foreach (Control control in new Control[] { lblBottom, txtBottom, lblBottomUnit })

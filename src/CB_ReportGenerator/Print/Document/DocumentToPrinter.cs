@@ -55,12 +55,12 @@ namespace CB_ReportGenerator.Print.Document
 			e.Graphics.PageUnit = GraphicsUnit.Pixel;
 			e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-			// HardMarginX is in hundredths of an inch, so multiplying by 0.0254 gives centimetres
-			// despite the PX name. It is negated to move the drawing origin from the
+			// HardMarginX is in hundredths of an inch, so multiplying by 0.0254 gives centimetres.
+			// It is negated to move the drawing origin from the
 			// printable-area corner back to the sheet corner.
-			var leftPX = -e.PageSettings.HardMarginX * 0.0254f;
-			var topPX = -e.PageSettings.HardMarginY * 0.0254f;
-			var topCM = topPX;
+			var offsetX = -e.PageSettings.HardMarginX * 0.0254f;
+			var offsetY = -e.PageSettings.HardMarginY * 0.0254f;
+			var offsetYforImage = offsetY;
 			// The paper width and height are swapped when the page is landscape.
 			Size paperSizePX = e.PageSettings.Landscape ? new Size(Utilities.CmToPixelsV(e.Graphics, e.PageSettings.PaperSize.Height * 0.0254f), Utilities.CmToPixelsH(e.Graphics, e.PageSettings.PaperSize.Width * 0.0254f)) :
 				new Size(Utilities.CmToPixelsH(e.Graphics, e.PageSettings.PaperSize.Width * 0.0254f), Utilities.CmToPixelsV(e.Graphics, e.PageSettings.PaperSize.Height * 0.0254f));
@@ -77,7 +77,7 @@ namespace CB_ReportGenerator.Print.Document
 					throw new Exception("File not found " + m_BackgroundImage);
 
 				Image bkg = Image.FromFile(m_BackgroundImage);
-				e.Graphics.DrawImage(bkg, Utilities.CmToPixelsH(e.Graphics, leftPX + m_MarginCm), Utilities.CmToPixelsV(e.Graphics, topCM + m_MarginCm));
+				e.Graphics.DrawImage(bkg, Utilities.CmToPixelsH(e.Graphics, offsetX + m_MarginCm), Utilities.CmToPixelsV(e.Graphics, offsetYforImage + m_MarginCm));
 				bkg.Dispose();
 			}
 
@@ -105,8 +105,8 @@ namespace CB_ReportGenerator.Print.Document
             var width = (int)(zoomRatioX * currentTiff.SizePx.Width);
 			var height = (int)(zoomRatioY * currentTiff.SizePx.Height);
 
-			var imgX = (paperSizePX.Width - width) / 2 + Utilities.CmToPixelsH(e.Graphics, leftPX);
-			var imgY = (paperSizePX.Height - height) / 2 + Utilities.CmToPixelsV(e.Graphics, topPX);
+			var imgX = (paperSizePX.Width - width) / 2 + Utilities.CmToPixelsH(e.Graphics, offsetX);
+			var imgY = (paperSizePX.Height - height) / 2 + Utilities.CmToPixelsV(e.Graphics, offsetY);
 
 			e.Graphics.DrawImage(currentTiff.Bitmap, new Rectangle(imgX, imgY, width, height), new Rectangle(Point.Empty, currentTiff.SizePx), GraphicsUnit.Pixel);
 			currentTiff.DisposeBitmap();

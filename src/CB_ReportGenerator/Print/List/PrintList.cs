@@ -113,14 +113,14 @@ namespace CB_ReportGenerator.Print.List
 
         /// <summary>   Prints a line. </summary>
         ///
-        /// <param name="iListPrintItem">   The list print item. </param>
+        /// <param name="items">            The line's print items. </param>
         /// <param name="document">         The document. </param>
-        internal object PrintLine(IListPrintItem[] iListPrintItem, IDocument document)
+        internal object PrintLine(IListPrintItem[] items, IDocument document)
         {
             // Writing before the increment keeps the index below m_LineCount, because a full page
             // is printed and reset at once.
             m_Document[m_LineNumber] = document;
-            m_Line[m_LineNumber] = iListPrintItem;
+            m_Line[m_LineNumber] = items;
 
             m_LineNumber++;
 
