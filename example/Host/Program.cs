@@ -1,4 +1,4 @@
-// The start: plays the document-capture host's part and no more. It loads the connector as a
+// The example host: plays the document-capture host's part and no more. It loads the connector as a
 // plug-in (the public IReleaseScript2 class in CB_ReportGenerator.dll beside this program) and
 // calls it as the host does, on a job and a batch made from a batch folder (HostObjects.cs).
 using System;

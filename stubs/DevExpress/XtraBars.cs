@@ -402,7 +402,7 @@ namespace DevExpress.XtraBars
             BeginGroup = beginGroup;
         }
 
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string keyTip, bool beginGroup, bool flag1, bool flag2, int width) : this(item, beginGroup)
+        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, string keyTip, bool beginGroup, bool mostRecentlyUsed, bool visible, int width) : this(item, beginGroup)
         {
             if (0 != (userDefines & BarLinkUserDefines.Width))
             {
