@@ -432,7 +432,7 @@ namespace CB_ReportGenerator.Dialog
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			// Clear the result first so the form stays open when validation or saving throws. The
-			// outer catch swallows the exception, leaving the dialog visible with focus on the
+			// outer catch shows the exception, leaving the dialog visible with focus on the
 			// name field.
 			this.DialogResult = DialogResult.None;
 			try
