@@ -56,8 +56,8 @@ namespace CB_ReportGenerator.Print.Document
 			e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
 			// HardMarginX is in hundredths of an inch, so multiplying by 0.0254 gives centimetres.
-			// It is negated to move the drawing origin from the
-			// printable-area corner back to the sheet corner.
+			// It is negated to move the drawing origin from the printable-area corner back to the
+			// sheet corner.
 			var offsetX = -e.PageSettings.HardMarginX * 0.0254f;
 			var offsetY = -e.PageSettings.HardMarginY * 0.0254f;
 			var offsetYforImage = offsetY;
